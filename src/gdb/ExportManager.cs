@@ -105,7 +105,7 @@ public class ExportManager : IDisposable {
     dexnetwrapPINVOKE.dex_gdb_ExportManager_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate6, swigDelegate7);
   }
 
-  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+  private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
     // The lookup uses the exact parameter types in swigMethodTypesN. An override's DeclaringType
     // is the subclass, so IsSubclassOf is true only when a derived class redefines the method.
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
@@ -174,14 +174,14 @@ public class ExportManager : IDisposable {
   /// These must equal the public virtual signatures exactly, or an override goes undetected and its
   /// callback is never connected.
   /// </summary>
-  private static Type[] swigMethodTypes0 = new Type[] { typeof(Graph) };
-  private static Type[] swigMethodTypes1 = new Type[] {  };
-  private static Type[] swigMethodTypes2 = new Type[] { typeof(GraphExport) };
-  private static Type[] swigMethodTypes3 = new Type[] { typeof(int), typeof(NodeExport) };
-  private static Type[] swigMethodTypes4 = new Type[] { typeof(int), typeof(EdgeExport) };
-  private static Type[] swigMethodTypes5 = new Type[] { typeof(long), typeof(NodeExport) };
-  private static Type[] swigMethodTypes6 = new Type[] { typeof(long), typeof(EdgeExport) };
-  private static Type[] swigMethodTypes7 = new Type[] { typeof(int) };
+  private static System.Type[] swigMethodTypes0 = new System.Type[] { typeof(Graph) };
+  private static System.Type[] swigMethodTypes1 = new System.Type[] {  };
+  private static System.Type[] swigMethodTypes2 = new System.Type[] { typeof(GraphExport) };
+  private static System.Type[] swigMethodTypes3 = new System.Type[] { typeof(int), typeof(NodeExport) };
+  private static System.Type[] swigMethodTypes4 = new System.Type[] { typeof(int), typeof(EdgeExport) };
+  private static System.Type[] swigMethodTypes5 = new System.Type[] { typeof(long), typeof(NodeExport) };
+  private static System.Type[] swigMethodTypes6 = new System.Type[] { typeof(long), typeof(EdgeExport) };
+  private static System.Type[] swigMethodTypes7 = new System.Type[] { typeof(int) };
   protected bool swigCMemOwn;
 }
 

@@ -108,7 +108,7 @@ public class RowReader : IDisposable {
     dexnetwrapPINVOKE.dex_io_RowReader_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3);
   }
 
-  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+  private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
     // The lookup uses the name and exact parameter types. If the types arrays stop matching the
     // signatures, GetMethod returns null and DeclaringType throws.
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
@@ -139,10 +139,10 @@ public class RowReader : IDisposable {
   /// Each array's index matches the delegate and method it checks: 0 Reset, 1 Read, 2 GetRow, 3
   /// Close.
   /// </summary>
-  private static Type[] swigMethodTypes0 = new Type[] {  };
-  private static Type[] swigMethodTypes1 = new Type[] { typeof(com.brarevan.dex.gdb.StringList) };
-  private static Type[] swigMethodTypes2 = new Type[] {  };
-  private static Type[] swigMethodTypes3 = new Type[] {  };
+  private static System.Type[] swigMethodTypes0 = new System.Type[] {  };
+  private static System.Type[] swigMethodTypes1 = new System.Type[] { typeof(com.brarevan.dex.gdb.StringList) };
+  private static System.Type[] swigMethodTypes2 = new System.Type[] {  };
+  private static System.Type[] swigMethodTypes3 = new System.Type[] {  };
 
   /// <summary>
   /// StdCall must match the calling convention the native side uses to invoke these callbacks.

@@ -86,7 +86,7 @@ public class RowWriter : IDisposable {
     dexnetwrapPINVOKE.dex_io_RowWriter_director_connect(swigCPtr, swigDelegate0, swigDelegate1);
   }
 
-  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+  private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
     // The name and exact parameter types must match the signatures, or GetMethod returns null and
     // DeclaringType throws.
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
@@ -107,8 +107,8 @@ public class RowWriter : IDisposable {
   /// <summary>
   /// Index 0 checks Write and index 1 checks Close, in the same order as the delegates.
   /// </summary>
-  private static Type[] swigMethodTypes0 = new Type[] { typeof(com.brarevan.dex.gdb.StringList) };
-  private static Type[] swigMethodTypes1 = new Type[] {  };
+  private static System.Type[] swigMethodTypes0 = new System.Type[] { typeof(com.brarevan.dex.gdb.StringList) };
+  private static System.Type[] swigMethodTypes1 = new System.Type[] {  };
 
   /// <summary>
   /// StdCall must match the calling convention the native side uses for these callbacks.

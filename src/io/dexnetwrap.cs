@@ -109,6 +109,9 @@ using System.Runtime.InteropServices;
 /// are only valid while the native event is alive.
 /// </summary>
 public class TypeLoaderEvent : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
   internal TypeLoaderEvent(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
@@ -271,6 +274,9 @@ using System.Runtime.InteropServices;
 /// an existing database.
 /// </summary>
 public class ScriptParser : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
   internal ScriptParser(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
@@ -362,6 +368,9 @@ using System.Runtime.InteropServices;
 /// standalone reader over a materialized attribute.
 /// </summary>
 public class ConnectedComponents : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
   internal ConnectedComponents(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
@@ -445,6 +454,9 @@ using System.Runtime.InteropServices;
 /// result with GetConnectedComponents.
 /// </summary>
 public class Connectivity : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
   internal Connectivity(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
@@ -535,6 +547,9 @@ using System.Runtime.InteropServices;
 /// exclusions and the hop limit.
 /// </summary>
 public class Context : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
   internal Context(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
@@ -646,6 +661,9 @@ using System.Runtime.InteropServices;
 /// SetMaximumHops, and the search is done by Run.
 /// </summary>
 public class ShortestPath : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
   internal ShortestPath(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);

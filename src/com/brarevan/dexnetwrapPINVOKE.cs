@@ -176,6 +176,31 @@ class dexnetwrapPINVOKE {
   protected static SWIGExceptionHelper swigExceptionHelper = new SWIGExceptionHelper();
 
   /// <summary>
+  /// Holds the exception a native call reported, per thread, until the wrapper that made the call
+  /// throws it.
+  /// </summary>
+  public class SWIGPendingException {
+    [ThreadStatic]
+    private static Exception pendingException = null;
+
+    public static bool Pending {
+      get {
+        return pendingException != null;
+      }
+    }
+
+    public static void Set(Exception e) {
+      pendingException = e;
+    }
+
+    public static Exception Retrieve() {
+      Exception e = pendingException;
+      pendingException = null;
+      return e;
+    }
+  }
+
+  /// <summary>
   /// Lets native code build managed strings by calling back into .NET; the marshaller converts the
   /// incoming native string to a System.String before CreateString sees it.
   /// </summary>
@@ -238,6 +263,13 @@ class dexnetwrapPINVOKE {
   /// Forces wide-string callback registration at class initialization, like the helpers above.
   /// </summary>
   protected static SWIGWStringHelper swigWStringHelper = new SWIGWStringHelper();
+
+  /// <summary>
+  /// An explicit static constructor makes the static fields above initialise when the class is
+  /// first used, so the callbacks are registered before any extern below is called.
+  /// </summary>
+  static dexnetwrapPINVOKE() {
+  }
 
   /// <summary>
   /// Factory externs named new_* return a raw native pointer that the caller must wrap and
