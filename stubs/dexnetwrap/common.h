@@ -16,6 +16,8 @@ typedef std::u16string u16;
 typedef void (*ExcCallback)(const char*);
 typedef void (*ExcArgCallback)(const char*, const char*);
 
+// Only the entry points (DEXAPI) are exported: the stand-in's own names (namespace dx) are hidden.
+#pragma GCC visibility push(hidden)
 namespace dx {
 
 // Exception kinds, in the order the C# side registers its callbacks.
@@ -104,3 +106,4 @@ template <class T> T* obj(void* p, const char* name = "this") {
 }
 
 }  // namespace dx
+#pragma GCC visibility pop

@@ -5,8 +5,10 @@
 #include "common.h"
 #include <map>
 #include <memory>
+#include <mutex>
 #include <set>
 
+#pragma GCC visibility push(hidden)
 namespace dx {
 
 enum DataType { DBoolean, DInteger, DLong, DDouble, DTimestamp, DString, DText, DOID };
@@ -49,6 +51,7 @@ struct GraphData {
 struct SessionState;
 struct DbState {
   GraphData g; std::string path; u16 alias; bool readOnly = false, closed = false;
+  std::recursive_mutex mu;           // held by the Graph entry points and by closing (finalizers)
   std::vector<std::weak_ptr<SessionState>> sessions;
   int64_t dataBytes = 0, readBytes = 0, writeBytes = 0;
   void save();   // writes the file (error if read-only)
@@ -56,12 +59,16 @@ struct DbState {
 };
 std::shared_ptr<DbState> createDb(const std::string& path, const u16& alias);  // error if it exists
 std::shared_ptr<DbState> openDb(const std::string& path, bool readOnly);      // error if missing
+std::shared_ptr<DbState> restoreDb(const std::string& path, const std::string& backup);  // error if path exists
+int64_t writeImage(const GraphData& g, const u16& alias, const std::string& file);  // bytes written; IO error
 
 struct SessionState {
   std::shared_ptr<DbState> db; int64_t id = 0; bool closed = false, inTx = false;
   void close();  // drops its session attributes
 };
 std::shared_ptr<SessionState> newSession(const std::shared_ptr<DbState>& db);
+
+struct Dex;  // the object behind the C# Dex handle (dex.cpp)
 
 // The objects behind the C# handles.
 struct Database { std::shared_ptr<DbState> st; };
@@ -101,5 +108,15 @@ int64_t findObject(Graph* g, int attr, const Value& v);  // InvalidOID if none
 std::set<int64_t> explode(Graph* g, int64_t node, int etype, int dir);
 std::set<int64_t> neighbors(Graph* g, int64_t node, int etype, int dir);
 int64_t edgePeer(Graph* g, int64_t edge, int64_t node);
+void drop(Graph* g, int64_t oid);                        // a node takes its edges with it
+std::vector<int64_t> appliedObjects(Graph* g, int attr); // objects the attribute applies to, ascending
+Value nullValue(int dt);
+
+// Holds the database's lock for the life of an entry point that works on a Graph handle.
+struct GraphLock {
+  Graph* g; std::unique_lock<std::recursive_mutex> l;
+  explicit GraphLock(void* p, const char* name = "graph");
+};
 
 }  // namespace dx
+#pragma GCC visibility pop
