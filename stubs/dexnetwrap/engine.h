@@ -8,6 +8,8 @@
 #include <mutex>
 #include <set>
 
+struct Dex;  // the object behind the C# Dex handle (dex.cpp)
+
 #pragma GCC visibility push(hidden)
 namespace dx {
 
@@ -67,8 +69,6 @@ struct SessionState {
   void close();  // drops its session attributes
 };
 std::shared_ptr<SessionState> newSession(const std::shared_ptr<DbState>& db);
-
-struct Dex;  // the object behind the C# Dex handle (dex.cpp)
 
 // The objects behind the C# handles.
 struct Database { std::shared_ptr<DbState> st; };

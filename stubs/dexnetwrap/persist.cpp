@@ -248,29 +248,23 @@ static std::string path8(const char16_t* p, const char* name) {
 }
 
 // ---- Dex ----
-// Placeholders used only until dex.cpp defines the Dex object itself (weak: a real definition wins).
-struct DexPlaceholder { int unused = 0; };
-DEXAPI __attribute__((weak)) void* CSharp_new_dex_gdb_Dex(void*) { return new DexPlaceholder(); }
-DEXAPI __attribute__((weak)) void CSharp_delete_dex_gdb_Dex(void* p) { delete (DexPlaceholder*)p; }
-DEXAPI __attribute__((weak)) char16_t* CSharp_dex_gdb_Dex_Version_get() { return ret(u"stand-in"); }
-
 DEXAPI void* CSharp_dex_gdb_Dex_Create(void* d, const char16_t* path, const char16_t* alias) {
   return guard<void*>(nullptr, [&] {
-    obj<Dex>(d, "dex");
+    obj<::Dex>(d, "dex");
     return (void*)new Database{createDb(path8(path, "path"), str(alias))};
   });
 }
 
 DEXAPI void* CSharp_dex_gdb_Dex_Open(void* d, const char16_t* path, int32_t read) {
   return guard<void*>(nullptr, [&] {
-    obj<Dex>(d, "dex");
+    obj<::Dex>(d, "dex");
     return (void*)new Database{openDb(path8(path, "path"), read != 0)};
   });
 }
 
 DEXAPI void* CSharp_dex_gdb_Dex_Restore(void* d, const char16_t* path, const char16_t* backup) {
   return guard<void*>(nullptr, [&] {
-    obj<Dex>(d, "dex");
+    obj<::Dex>(d, "dex");
     return (void*)new Database{restoreDb(path8(path, "path"), path8(backup, "backupFile"))};
   });
 }
