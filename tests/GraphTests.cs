@@ -15,19 +15,21 @@ public class GraphTests : IDisposable {
   public GraphTests() { Directory.CreateDirectory(dir); }
   public void Dispose() { dex.Dispose(); try { Directory.Delete(dir, true); } catch (IOException) { } }
 
+  static Value I(int x) { return new Value().SetInteger(x); }
+  static Value S(string x) { return new Value().SetString(x); }
+  static void Refused(Action a) { Assert.Throws<ApplicationException>(a); }
+
   string F(string name) { return Path.Combine(dir, name); }
 
-  static List<long> L(Objects o) {
-    var r = new List<long>();
-    using (ObjectsIterator it = o.Iterator()) while (it.HasNext()) r.Add(it.Next());
-    return r;
-  }
-  static long[] A(OIDList l) { var r = new List<long>(); using (var it = l.Iterator()) while (it.HasNext()) r.Add(it.Next()); return r.ToArray(); }
-  static string[] A(StringList l) { var r = new List<string>(); using (var it = l.Iterator()) while (it.HasNext()) r.Add(it.Next()); return r.ToArray(); }
-  static int[] A(Int32List l) { var r = new List<int>(); using (var it = l.Iterator()) while (it.HasNext()) r.Add(it.Next()); return r.ToArray(); }
-  static bool[] A(BooleanList l) { var r = new List<bool>(); using (var it = l.Iterator()) while (it.HasNext()) r.Add(it.Next()); return r.ToArray(); }
-  static int[] A(TypeList l) { var r = new List<int>(); using (var it = l.Iterator()) while (it.HasNext()) r.Add(it.Next()); return r.ToArray(); }
-  static int[] A(AttributeList l) { var r = new List<int>(); using (var it = l.Iterator()) while (it.HasNext()) r.Add(it.Next()); return r.ToArray(); }
+  static T[] Drain<T>(Func<bool> hasNext, Func<T> next) { var r = new List<T>(); while (hasNext()) r.Add(next()); return r.ToArray(); }
+  static long[] L(Objects o) { using (var it = o.Iterator()) return Drain(it.HasNext, it.Next); }
+  static long[] A(OIDList l) { using (var it = l.Iterator()) return Drain(it.HasNext, it.Next); }
+  static string[] A(StringList l) { using (var it = l.Iterator()) return Drain(it.HasNext, it.Next); }
+  static int[] A(Int32List l) { using (var it = l.Iterator()) return Drain(it.HasNext, it.Next); }
+  static bool[] A(BooleanList l) { using (var it = l.Iterator()) return Drain(it.HasNext, it.Next); }
+  static int[] A(TypeList l) { using (var it = l.Iterator()) return Drain(it.HasNext, it.Next); }
+  static int[] A(AttributeList l) { using (var it = l.Iterator()) return Drain(it.HasNext, it.Next); }
+  static int[] Ints(Values v, Order o) { using (var it = v.Iterator(o)) return Drain(it.HasNext, () => it.Next().GetInteger()); }
   static void WriteText(Graph g, long oid, int attr, string text, bool append) {
     using (TextStream t = new TextStream(append)) {
       g.SetAttributeText(oid, attr, t);
@@ -55,12 +57,12 @@ public class GraphTests : IDisposable {
       person = g.NewNodeType("person");
       knows = g.NewEdgeType("knows", false, true);
       name = g.NewAttribute(person, "name", DataType.String, AttributeKind.Unique);
-      age = g.NewAttribute(person, "age", DataType.Integer, AttributeKind.Indexed, new Value().SetInteger(18));
+      age = g.NewAttribute(person, "age", DataType.Integer, AttributeKind.Indexed, I(18));
       bio = g.NewAttribute(person, "bio", DataType.Text, AttributeKind.Basic);
       a = g.NewNode(person); b = g.NewNode(person);
-      g.SetAttribute(a, name, new Value().SetString("Ann"));
-      g.SetAttribute(b, name, new Value().SetString("Bob"));
-      g.SetAttribute(b, age, new Value().SetInteger(40));
+      g.SetAttribute(a, name, S("Ann"));
+      g.SetAttribute(b, name, S("Bob"));
+      g.SetAttribute(b, age, I(40));
       WriteText(g, a, bio, "likes graphs", false);
       e = g.NewEdge(knows, a, b);
       Assert.Equal(F("a.dex"), db.GetPath());
@@ -75,7 +77,7 @@ public class GraphTests : IDisposable {
         Assert.Equal(DataType.Integer, at.GetDataType());
         Assert.Equal(AttributeKind.Indexed, at.GetKind());
       }
-      Assert.Equal(b, g.FindObject(name, new Value().SetString("Bob")));
+      Assert.Equal(b, g.FindObject(name, S("Bob")));
       Assert.Equal(18, g.GetAttribute(a, age).GetInteger());
       Assert.Equal(40, g.GetAttribute(b, age).GetInteger());
       Assert.Equal("likes graphs", ReadText(g, a, bio));
@@ -84,15 +86,15 @@ public class GraphTests : IDisposable {
 
       // Commit writes the file: a read-only copy opened afterwards sees the change.
       s.Begin();
-      g.SetAttribute(a, age, new Value().SetInteger(33));
+      g.SetAttribute(a, age, I(33));
       s.Commit();
       File.Copy(F("a.dex"), F("copy.dex"));
       using (Database ro = dex.Open(F("copy.dex"), true))
       using (Session rs = ro.NewSession()) {
         Graph rg = rs.GetGraph();
         Assert.Equal(33, rg.GetAttribute(a, age).GetInteger());
-        Assert.Throws<ApplicationException>(() => rg.NewNode(person));
-        Assert.Throws<ApplicationException>(() => rg.SetAttribute(a, age, new Value().SetInteger(1)));
+        Refused(() => rg.NewNode(person));
+        Refused(() => rg.SetAttribute(a, age, I(1)));
       }
       g.Backup(F("a.bak"));
     }
@@ -143,14 +145,14 @@ public class GraphTests : IDisposable {
         Assert.False(at.IsSessionAttribute());
       }
       Assert.Equal(ids.ToArray(), A(g.FindAttributes(city)));
-      int global = g.NewAttribute(Type.GlobalType, "note", DataType.String, AttributeKind.Basic, new Value().SetString("-"));
+      int global = g.NewAttribute(Type.GlobalType, "note", DataType.String, AttributeKind.Basic, S("-"));
       long c = g.NewNode(city), p = g.NewNode(person), l = g.NewEdge(lives, p, c);
       Assert.Equal("-", g.GetAttribute(l, global).GetString());
-      g.SetAttribute(c, global, new Value().SetString("capital"));
+      g.SetAttribute(c, global, S("capital"));
       Assert.Equal(global, g.FindAttribute(Type.GlobalType, "note"));
       Assert.Equal(new[] { global }, A(g.GetAttributes(c)));
 
-      g.SetAttributeDefaultValue(ids[3], new Value().SetInteger(7));
+      g.SetAttributeDefaultValue(ids[3], I(7));
       Assert.Equal(7, g.GetAttribute(g.NewNode(city), ids[3]).GetInteger());
       g.IndexAttribute(ids[3], AttributeKind.Indexed);
       using (Attribute at = g.GetAttribute(ids[3])) { Assert.Equal(AttributeKind.Indexed, at.GetKind()); Assert.Equal(1, at.GetSize()); }
@@ -161,9 +163,9 @@ public class GraphTests : IDisposable {
         og.SetAttribute(p, temp, new Value().SetLong(6));
         Assert.Equal(6, og.GetAttribute(p, temp).GetLong());
         using (Attribute at = og.GetAttribute(temp)) Assert.True(at.IsSessionAttribute());
-        Assert.Throws<ApplicationException>(() => g.GetAttribute(temp));  // only its session sees it
+        Refused(() => g.GetAttribute(temp));  // only its session sees it
         other.Close();
-        Assert.Throws<ApplicationException>(() => g.GetAttribute(p, temp));
+        Refused(() => g.GetAttribute(p, temp));
       }
       g.RemoveAttribute(global);
       Assert.Equal(Attribute.InvalidAttribute, g.FindAttribute(Type.GlobalType, "note"));
@@ -185,13 +187,13 @@ public class GraphTests : IDisposable {
       int fo = g.NewAttribute(n, "o", DataType.OID, AttributeKind.Basic), fx = g.NewAttribute(n, "x", DataType.Text, AttributeKind.Basic);
       long a = g.NewNode(n), b = g.NewNode(n), c = g.NewNode(n);
       g.SetAttribute(a, fb, new Value().SetBoolean(true));
-      g.SetAttribute(a, fi, new Value().SetInteger(-3));
-      g.SetAttribute(b, fi, new Value().SetInteger(4));
+      g.SetAttribute(a, fi, I(-3));
+      g.SetAttribute(b, fi, I(4));
       g.SetAttribute(a, fl, new Value().SetLong(1L << 40));
       g.SetAttribute(a, fd, new Value().SetDouble(2.5));
       g.SetAttribute(a, ft, new Value().SetTimestamp(2020, 2, 29, 13, 14, 15, 16));
       g.SetAttribute(b, ft, new Value().SetTimestamp(new DateTime(2001, 1, 2, 3, 4, 5, DateTimeKind.Utc)));
-      g.SetAttribute(a, fs, new Value().SetString("héllo"));
+      g.SetAttribute(a, fs, S("héllo"));
       g.SetAttribute(a, fo, new Value().SetOID(b));
       Assert.True(g.GetAttribute(a, fb).GetBoolean());
       Assert.Equal(-3, g.GetAttribute(a, fi).GetInteger());
@@ -215,7 +217,7 @@ public class GraphTests : IDisposable {
       Assert.Null(ReadText(g, c, fx));
 
       long e1 = g.NewEdge(link, a, b);
-      long e2 = g.NewEdge(link, fi, new Value().SetInteger(4), fi, new Value().SetInteger(-3));
+      long e2 = g.NewEdge(link, fi, I(4), fi, I(-3));
       using (EdgeData ed = g.GetEdgeData(e2)) { Assert.Equal(e2, ed.GetEdge()); Assert.Equal(b, ed.GetTail()); Assert.Equal(a, ed.GetHead()); }
       Assert.Equal(a, g.GetEdgePeer(e1, b));
       Assert.Equal(link, g.GetObjectType(e1));
@@ -224,7 +226,7 @@ public class GraphTests : IDisposable {
       g.Drop(a);
       Assert.Equal(0, g.CountEdges());
       Assert.Equal(2, g.CountNodes());
-      Assert.Throws<ApplicationException>(() => g.GetObjectType(e1));
+      Refused(() => g.GetObjectType(e1));
       using (Objects both = g.Select(n)) g.Drop(both);
       Assert.Equal(0, g.CountNodes());
     }
@@ -243,12 +245,12 @@ public class GraphTests : IDisposable {
       var v = new long[5];
       for (int i = 0; i < 5; i++) {
         v[i] = g.NewNode(n);
-        g.SetAttribute(v[i], name, new Value().SetString(names[i]));
-        g.SetAttribute(v[i], num, new Value().SetInteger(nums[i]));
+        g.SetAttribute(v[i], name, S(names[i]));
+        g.SetAttribute(v[i], num, I(nums[i]));
       }
       long extra = g.NewNode(n);  // no values
-      Func<Objects, long[]> O = o => { using (o) return L(o).ToArray(); };
-      Value five = new Value().SetInteger(5);
+      Func<Objects, long[]> O = o => { using (o) return L(o); };
+      Value five = I(5);
       Assert.Equal(6, g.Select(n).Count());
       Assert.Equal(new[] { v[0], v[2] }, O(g.Select(num, Condition.Equal, five)));
       Assert.Equal(new[] { v[1], v[3], v[4] }, O(g.Select(num, Condition.NotEqual, five)));
@@ -256,12 +258,12 @@ public class GraphTests : IDisposable {
       Assert.Equal(new[] { v[3] }, O(g.Select(num, Condition.GreaterThan, five)));
       Assert.Equal(new[] { v[0], v[1], v[2], v[4] }, O(g.Select(num, Condition.LessEqual, five)));
       Assert.Equal(new[] { v[1], v[4] }, O(g.Select(num, Condition.LessThan, five)));
-      Assert.Equal(new[] { v[0], v[1], v[2], v[4] }, O(g.Select(num, Condition.Between, new Value().SetInteger(1), five)));
-      Assert.Equal(new[] { v[0] }, O(g.Select(name, Condition.Like, new Value().SetString("Alph"))));
-      Assert.Equal(new[] { v[0], v[4] }, O(g.Select(name, Condition.LikeNoCase, new Value().SetString("ALPHA"))));
-      Assert.Equal(new[] { v[2], v[3] }, O(g.Select(name, Condition.RegExp, new Value().SetString("^[GdX].*a$"))));
-      Assert.Equal(v[3], g.FindObject(name, new Value().SetString("delta")));
-      Assert.Equal(Objects.InvalidOID, g.FindObject(name, new Value().SetString("omega")));
+      Assert.Equal(new[] { v[0], v[1], v[2], v[4] }, O(g.Select(num, Condition.Between, I(1), five)));
+      Assert.Equal(new[] { v[0] }, O(g.Select(name, Condition.Like, S("Alph"))));
+      Assert.Equal(new[] { v[0], v[4] }, O(g.Select(name, Condition.LikeNoCase, S("ALPHA"))));
+      Assert.Equal(new[] { v[2], v[3] }, O(g.Select(name, Condition.RegExp, S("^[GdX].*a$"))));
+      Assert.Equal(v[3], g.FindObject(name, S("delta")));
+      Assert.Equal(Objects.InvalidOID, g.FindObject(name, S("omega")));
 
       long d01 = g.NewEdge(dir, v[0], v[1]), d02 = g.NewEdge(dir, v[0], v[2]), d20 = g.NewEdge(dir, v[2], v[0]);
       long u03 = g.NewEdge(und, v[0], v[3]), u40 = g.NewEdge(und, v[4], v[0]);
@@ -297,12 +299,8 @@ public class GraphTests : IDisposable {
 
       using (Values vals = g.GetValues(num)) {
         Assert.Equal(4, vals.Count());
-        var up = new List<int>();
-        using (ValuesIterator it = vals.Iterator(Order.Ascendent)) while (it.HasNext()) up.Add(it.Next().GetInteger());
-        var down = new List<int>();
-        using (ValuesIterator it = vals.Iterator(Order.Descendent)) while (it.HasNext()) down.Add(it.Next().GetInteger());
-        Assert.Equal(new[] { 1, 2, 5, 9 }, up.ToArray());
-        Assert.Equal(new[] { 9, 5, 2, 1 }, down.ToArray());
+        Assert.Equal(new[] { 1, 2, 5, 9 }, Ints(vals, Order.Ascendent));
+        Assert.Equal(new[] { 9, 5, 2, 1 }, Ints(vals, Order.Descendent));
       }
       using (AttributeStatistics st = g.GetAttributeStatistics(num, false)) {
         Assert.Equal(6, st.GetTotal());
@@ -324,7 +322,7 @@ public class GraphTests : IDisposable {
         Assert.Equal(0, st.GetModeCount());
         Assert.True(st.GetMode().IsNull());
       }
-      Value one = new Value().SetInteger(1);
+      Value one = I(1);
       Assert.Equal(4, g.GetAttributeIntervalCount(num, one, true, five, true));
       Assert.Equal(1, g.GetAttributeIntervalCount(num, one, false, five, false));
     }
@@ -338,12 +336,12 @@ public class GraphTests : IDisposable {
       foreach (long x in new long[] { 5, 1, 3, 9 }) Assert.True(a.Add(x));
       Assert.False(a.Add(3));
       foreach (long x in new long[] { 3, 4, 5 }) b.Add(x);
-      Assert.Equal(new long[] { 1, 3, 5, 9 }, L(a).ToArray());
+      Assert.Equal(new long[] { 1, 3, 5, 9 }, L(a));
       Assert.True(a.Exists(9) && !a.Exists(2));
       Assert.Equal(1, a.Any());
-      Assert.Equal(new long[] { 1, 3, 4, 5, 9 }, L(Objects.CombineUnion(a, b)).ToArray());
-      Assert.Equal(new long[] { 3, 5 }, L(Objects.CombineIntersection(a, b)).ToArray());
-      Assert.Equal(new long[] { 1, 9 }, L(Objects.CombineDifference(a, b)).ToArray());
+      Assert.Equal(new long[] { 1, 3, 4, 5, 9 }, L(Objects.CombineUnion(a, b)));
+      Assert.Equal(new long[] { 3, 5 }, L(Objects.CombineIntersection(a, b)));
+      Assert.Equal(new long[] { 1, 9 }, L(Objects.CombineDifference(a, b)));
       Objects c = a.Copy();
       Assert.True(c.Equals(a));
       Assert.Equal(5, c.Union(b));
@@ -353,12 +351,10 @@ public class GraphTests : IDisposable {
       Assert.Equal(4, c.Copy(a));
       Assert.True(c.Remove(1) && !c.Remove(1));
       Assert.Equal(3, c.Count());
-      using (Objects smp = a.Sample(b, 5)) Assert.Equal(new long[] { 1, 9 }, L(smp).ToArray());
+      using (Objects smp = a.Sample(b, 5)) Assert.Equal(new long[] { 1, 9 }, L(smp));
       using (Objects smp = a.Sample(null, 2)) { Assert.Equal(2, smp.Count()); Assert.True(a.Contains(smp)); }
-      var from = new List<long>();
-      using (ObjectsIterator it = a.IteratorFromIndex(2)) while (it.HasNext()) from.Add(it.Next());
-      using (ObjectsIterator it = a.IteratorFromElement(3)) while (it.HasNext()) from.Add(it.Next());
-      Assert.Equal(new long[] { 5, 9, 3, 5, 9 }, from.ToArray());
+      using (var it = a.IteratorFromIndex(2)) Assert.Equal(new long[] { 5, 9 }, Drain(it.HasNext, it.Next));
+      using (var it = a.IteratorFromElement(3)) Assert.Equal(new long[] { 3, 5, 9 }, Drain(it.HasNext, it.Next));
       c.Clear();
       Assert.Equal(0, c.Count());
       a.Dispose(); b.Dispose(); c.Dispose();
@@ -387,8 +383,8 @@ public class GraphTests : IDisposable {
       int city = g.NewNodeType("city"), road = g.NewEdgeType("road", true, false);
       int name = g.NewAttribute(city, "name", DataType.String, AttributeKind.Basic);
       long x = g.NewNode(city), y = g.NewNode(city);
-      g.SetAttribute(x, name, new Value().SetString("Xan"));
-      g.SetAttribute(y, name, new Value().SetString("Xan"));
+      g.SetAttribute(x, name, S("Xan"));
+      g.SetAttribute(y, name, S("Xan"));
       g.NewEdge(road, x, y);
       g.DumpData(F("data.txt"));
       g.DumpStorage(F("storage.txt"));
