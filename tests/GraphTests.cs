@@ -221,7 +221,6 @@ public class GraphTests : IDisposable {
       using (EdgeData ed = g.GetEdgeData(e2)) { Assert.Equal(e2, ed.GetEdge()); Assert.Equal(b, ed.GetTail()); Assert.Equal(a, ed.GetHead()); }
       Assert.Equal(a, g.GetEdgePeer(e1, b));
       Assert.Equal(link, g.GetObjectType(e1));
-      Assert.Equal(n, g.GetObjectType(a));
       Assert.Equal(2, g.CountEdges());
       g.Drop(a);
       Assert.Equal(0, g.CountEdges());

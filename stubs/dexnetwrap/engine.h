@@ -102,7 +102,7 @@ void indexAttribute(Graph* g, int attr, int kind);
 void removeAttribute(Graph* g, int attr);
 int64_t newNode(Graph* g, int type);
 int64_t newEdge(Graph* g, int type, int64_t tail, int64_t head);
-void setAttribute(Graph* g, int64_t oid, int attr, const Value& v);
+void setAttribute(Graph* g, int64_t oid, int attr, const Value& v);  // a Text one takes a DText Value; null clears
 Value getAttribute(Graph* g, int64_t oid, int attr);    // a null Value when it has none
 int64_t findObject(Graph* g, int attr, const Value& v);  // InvalidOID if none
 std::set<int64_t> explode(Graph* g, int64_t node, int etype, int dir);
