@@ -25,6 +25,9 @@ struct TextStream {
 };
 }  // namespace
 
+// The C# Condition values.
+enum Condition { Equal, GreaterEqual, GreaterThan, LessEqual, LessThan, NotEqual, Like, LikeNoCase, Between, RegExp };
+
 #define GRAPH GraphLock lock_(p); Graph* g = lock_.g
 
 static Value& valueArg(void* p, const char* name = "value") { return *obj<Value>(p, name); }
@@ -315,30 +318,31 @@ DEXAPI void* CSharp_dex_gdb_Graph_Select__SWIG_1(void* p, int32_t attr, int32_t 
     GRAPH;
     AttrDef& a = attrOf(g, attr);
     Value& v = valueArg(pv, "v");
-    if (cond == 8) throw Error("Between needs a lower and a higher value");
-    if (cond < 0 || cond > 9) throw Error("unknown condition " + std::to_string(cond));
+    if (cond == Between) throw Error("Between needs a lower and a higher value");
+    if (cond < Equal || cond > RegExp) throw Error("unknown condition " + std::to_string(cond));
     if (!v.null && v.dt != a.dt) throw Error("a value of another data type than the attribute's");
-    Objects* r = new Objects();
-    if (cond >= 6) {
-      if (a.dt != DString || v.null) { delete r; throw Error("Like, LikeNoCase and RegExp need a String attribute and value"); }
-      std::wstring pat = wide(v.s, cond == 7);
+    std::set<int64_t> r;
+    if (cond == Like || cond == LikeNoCase || cond == RegExp) {
+      if (a.dt != DString || v.null) throw Error("Like, LikeNoCase and RegExp need a String attribute and value");
+      std::wstring pat = wide(v.s, cond == LikeNoCase);
       std::wregex re;
-      if (cond == 9) {
+      if (cond == RegExp) {
         try { re = std::wregex(pat, std::regex::ECMAScript); }
-        catch (const std::regex_error&) { delete r; throw Error("not a valid regular expression: " + utf8(v.s)); }
+        catch (const std::regex_error&) { throw Error("not a valid regular expression: " + utf8(v.s)); }
       }
       for (auto& kv : a.vals) {
-        std::wstring s = wide(kv.second.s, cond == 7);
-        if (cond == 9 ? std::regex_search(s, re) : s.find(pat) != std::wstring::npos) r->s.insert(kv.first);
+        std::wstring s = wide(kv.second.s, cond == LikeNoCase);
+        if (cond == RegExp ? std::regex_search(s, re) : s.find(pat) != std::wstring::npos) r.insert(kv.first);
       }
-      return (void*)r;
+      return objects(r);
     }
     for (auto& kv : a.vals) {
       int c = compare(kv.second, v);
-      bool ok = cond == 0 ? c == 0 : cond == 1 ? c >= 0 : cond == 2 ? c > 0 : cond == 3 ? c <= 0 : cond == 4 ? c < 0 : c != 0;
-      if (ok) r->s.insert(kv.first);
+      bool ok = cond == Equal ? c == 0 : cond == GreaterEqual ? c >= 0 : cond == GreaterThan ? c > 0 :
+                cond == LessEqual ? c <= 0 : cond == LessThan ? c < 0 : c != 0;
+      if (ok) r.insert(kv.first);
     }
-    return (void*)r;
+    return objects(r);
   });
 }
 
@@ -360,10 +364,10 @@ DEXAPI void* CSharp_dex_gdb_Graph_Select__SWIG_2(void* p, int32_t attr, int32_t 
     AttrDef& a = attrOf(g, attr);
     Value& l = valueArg(lo, "lower");
     Value& h = valueArg(hi, "higher");
-    if (cond != 8) throw Error("only Between takes a lower and a higher value");
-    Objects r;
-    inRange(a, l, true, h, true, &r.s);
-    return (void*)new Objects(r);
+    if (cond != Between) throw Error("only Between takes a lower and a higher value");
+    std::set<int64_t> r;
+    inRange(a, l, true, h, true, &r);
+    return objects(r);
   });
 }
 DEXAPI int64_t CSharp_dex_gdb_Graph_GetAttributeIntervalCount(void* p, int32_t attr, void* lo, int32_t incLo, void* hi, int32_t incHi) {
