@@ -149,9 +149,9 @@ public class AlgorithmTests {
     int km = g.NewAttribute(road, "km", DataType.Double, AttributeKind.Basic);
     long src = g.NewNode(city), x = g.NewNode(city), y = g.NewNode(city), dst = g.NewNode(city);
     long direct = g.NewEdge(road, src, dst), sx = g.NewEdge(road, src, x), xy = g.NewEdge(ferry, y, x), yd = g.NewEdge(road, y, dst);
-    using (var v = new Value()) {
-      g.SetAttribute(direct, km, v.SetDouble(10)); g.SetAttribute(sx, km, v.SetDouble(2)); g.SetAttribute(yd, km, v.SetDouble(1));
-    }
+    var v = new Value();
+    g.SetAttribute(direct, km, v.SetDouble(10)); g.SetAttribute(sx, km, v.SetDouble(2)); g.SetAttribute(yd, km, v.SetDouble(1));
+    v.Dispose();
     using var sp = new SinglePairShortestPathDijkstra(db.Session, src, dst);
     sp.AddNodeType(city);
     sp.AddWeightedEdgeType(road, EdgesDirection.Outgoing, km);
@@ -219,7 +219,9 @@ public class AlgorithmTests {
     int w = g.NewAttribute(e, "w", DataType.Integer, AttributeKind.Basic);
     long a = g.NewNode(n), b = g.NewNode(n), o = g.NewNode(other);
     long ab = g.NewEdge(e, a, b);
-    using (var v = new Value()) g.SetAttribute(ab, w, v.SetInteger(-4));
+    var v = new Value();
+    g.SetAttribute(ab, w, v.SetInteger(-4));
+    v.Dispose();
     // A node outside the run (its type was not added) has no component.
     using (var wc = new WeakConnectivityDFS(db.Session)) {
       Assert.Throws<ApplicationException>(() => wc.GetConnectedComponents());
