@@ -240,7 +240,12 @@ public class AlgorithmTests {
     // Unknown or wrong objects and types, a missing materialized attribute, a null session.
     Assert.Throws<ApplicationException>(() => new TraversalBFS(db.Session, 999999));
     Assert.Throws<ApplicationException>(() => new Context(db.Session, ab));
-    using (var t = new TraversalDFS(db.Session, a)) Assert.Throws<ApplicationException>(() => t.AddEdgeType(n, EdgesDirection.Any));
+    using (var t = new TraversalDFS(db.Session, a)) {
+      Assert.Throws<ApplicationException>(() => t.AddEdgeType(n, EdgesDirection.Any));
+      t.AddNodeType(n);
+      Assert.Equal(a, t.Next());
+      Assert.Throws<ApplicationException>(() => t.Next());
+    }
     Assert.Throws<ApplicationException>(() => new ConnectedComponents(db.Session, "none"));
     Assert.Throws<ArgumentNullException>(() => new StrongConnectivityGabow(null));
   }

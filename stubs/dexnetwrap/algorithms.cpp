@@ -144,7 +144,7 @@ struct Traversal : Scope {
   bool hasNext() { begin(); return pos < order.size(); }
   int64_t next() {
     begin();
-    if (pos >= order.size()) return dx::InvalidOID;
+    if (pos >= order.size()) throw Error("no more nodes in the traversal");
     depth = order[pos].second;
     return order[pos++].first;
   }
