@@ -72,7 +72,7 @@ public class ExportTests {
         Assert.Equal("\"" + n + "\"", Attr(line, "label"));
         Assert.Equal("box", Attr(line, "shape"));
       }
-      Assert.Equal(nodes.Length + edges.Length + 3, dot.Split('\n').Length);  // header, label, }, last \n
+      Assert.Equal(nodes.Length + edges.Length + 4, dot.Split('\n').Length);  // header, label, }, last \n
       string person = Attr(DotLine(dot, "n" + db.People[0] + " ["), "fillcolor");
       Assert.Equal(person, Attr(DotLine(dot, "n" + db.People[2] + " ["), "fillcolor"));
       Assert.NotEqual(person, Attr(DotLine(dot, "n" + db.Cities[0] + " ["), "fillcolor"));
