@@ -375,11 +375,7 @@ struct TypeLoader {
     *logOut << m << "\n";
     logOut->flush();
   }
-  void set(int64_t oid, size_t k, const Value& v) {
-    if (v.null) return;
-    if (v.dt == dx::DText) dx::attrOf(&graph, attrs[k]).vals[oid] = v;
-    else dx::setAttribute(&graph, oid, attrs[k], v);
-  }
+  void set(int64_t oid, size_t k, const Value& v) { if (!v.null) dx::setAttribute(&graph, oid, attrs[k], v); }
 
   // parts 0: one phase; else phase 0 creates the objects and phase 1 sets the attributes in
   // that many partitions, each reading the rows again.
@@ -388,6 +384,7 @@ struct TypeLoader {
     if (!reader) throw Error("no row reader set");
     if (!alive(reader)) throw Error("the row reader was disposed");
     if (!graph.st) throw Error("no graph set");
+    dx::GraphLock lock(&graph);
     dx::writable(&graph);
     dx::typeOf(&graph, type);
     check();
@@ -516,14 +513,9 @@ struct TypeExporter {
   u16 name(int attr) { return dx::attrOf(&graph, attr).name; }
   u16 text(int64_t oid, int attr) {
     if (!dx::appliesTo(&graph, attr, oid)) return u16();
-    dx::AttrDef& a = dx::attrOf(&graph, attr);
-    if (a.dt == dx::DText) {
-      auto it = a.vals.find(oid);
-      return it == a.vals.end() ? u16() : it->second.s;
-    }
     Value v = dx::getAttribute(&graph, oid, attr);
     if (v.null) return u16();
-    return v.dt == dx::DString ? v.s : dx::utf16(dx::toText(v));
+    return v.dt == dx::DString || v.dt == dx::DText ? v.s : dx::utf16(dx::toText(v));
   }
   void emit() {
     std::vector<TypeExporterListener*> ls = listeners;
@@ -537,6 +529,7 @@ struct TypeExporter {
     if (!writer) throw Error("no row writer set");
     if (!alive(writer)) throw Error("the row writer was disposed");
     if (!graph.st) throw Error("no graph set");
+    dx::GraphLock lock(&graph);
     dx::data(&graph);
     dx::TypeDef& t = dx::typeOf(&graph, type);
     for (int a : attrs) {
