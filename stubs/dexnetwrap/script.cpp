@@ -125,9 +125,9 @@ struct Cursor {
     i++; return true;
   }
   void expectPunct(char c) { if (!takePunct(c)) fail(std::string("expected '") + c + "' but found " + found()); }
-  u16 name(const char* what) {
+  u16 name(const char* what, bool canBeEmpty = false) {
     if (!peek() || peek()->kind == TPunct) fail(std::string("expected ") + what + " but found " + found());
-    if (peek()->text.empty()) fail(std::string("empty ") + what);
+    if (peek()->text.empty() && !canBeEmpty) fail(std::string("expected ") + what + " but found an empty name");
     return t[i++].text;
   }
   int pick(const char* const* words, int count) {
@@ -187,7 +187,7 @@ Value literal(Cursor& c, int dt) {
     ok = quoted; v.s = t.text;
     if ((int)v.s.size() > MaxLengthString) throw Fail{t.line, "default string longer than the maximum length"};
   } else throw Fail{t.line, "a text attribute takes no default value"};
-  if (!ok) throw Fail{t.line, "'" + s + "' is not a " + dataTypes[dt] + " value"};
+  if (!ok) throw Fail{t.line, "'" + s + "' is not a valid " + dataTypes[dt] + " value"};
   return v;
 }
 
@@ -223,7 +223,7 @@ void target(Cursor& c, Stmt& s) {
 }
 
 void gdbTail(Cursor& c, Stmt& s) {
-  s.alias = c.name("a database alias");
+  s.alias = c.name("a database alias", true);
   c.expectKw("into");
   if (!c.peek() || c.peek()->kind != TQuoted) c.fail("expected the database file name in quotes but found " + c.found());
   s.file = utf8(c.t[c.i++].text);
@@ -295,9 +295,6 @@ void check(const Stmt& s, Model& m) {
   }
   if (!m.open) fail("no database: the script must start with create gdb or use gdb");
   if (m.blind) return;
-  std::set<u16> seen;
-  for (const AttrSpec& a : s.attrs)
-    if (s.op != NewAttr && !seen.insert(a.name).second) fail("attribute '" + utf8(a.name) + "' given twice");
   if (s.op == NodeType || s.op == EdgeType) {
     if (m.types.count(s.name)) fail("type name '" + utf8(s.name) + "' is already in use");
     for (const u16& end : {s.from, s.to}) {
@@ -306,8 +303,10 @@ void check(const Stmt& s, Model& m) {
       if (it == m.types.end()) fail("unknown node type '" + utf8(end) + "'");
       if (!it->second.node) fail("'" + utf8(end) + "' is an edge type, not a node type");
     }
-    m.types[s.name].node = s.op == NodeType;
-    m.types[s.name].attrs = seen;
+    TypeNames& t = m.types[s.name];
+    t.node = s.op == NodeType;
+    for (const AttrSpec& a : s.attrs)
+      if (!t.attrs.insert(a.name).second) fail("attribute '" + utf8(a.name) + "' given twice");
     return;
   }
   std::set<u16>* names = &m.globals;
@@ -425,17 +424,15 @@ std::string schemaScript(const DbState& st) {
   size_t slash = st.path.rfind('/');
   std::string o = "# Schema of database " + quote(st.alias) + ", written by GenerateSchemaScript.\n";
   o += "create gdb " + quote(st.alias) + " into " + quote(utf16(slash == std::string::npos ? st.path : st.path.substr(slash + 1))) + "\n";
-  for (int pass = 0; pass < 2; pass++)  // node types first: restricted edge types name them
-    for (auto& it : g.types) {
-      const TypeDef& t = it.second;
-      if (t.node != (pass == 0)) continue;
-      o += std::string("create ") + (t.node ? "node " : "edge ") + quote(t.name);
-      if (!t.node && t.restricted && g.types.count(t.from) && g.types.count(t.to))
-        o += " from " + quote(g.types.at(t.from).name) + " to " + quote(g.types.at(t.to).name);
-      else if (!t.node) o += t.directed ? " directed" : " undirected";
-      if (t.neighbors && !t.node) o += " materialize neighbors";
-      o += "\n";
-    }
+  for (auto& it : g.types) {  // in id order: the ends of a restricted edge type come before it
+    const TypeDef& t = it.second;
+    o += std::string("create ") + (t.node ? "node " : "edge ") + quote(t.name);
+    if (!t.node && t.restricted && g.types.count(t.from) && g.types.count(t.to))
+      o += " from " + quote(g.types.at(t.from).name) + " to " + quote(g.types.at(t.to).name);
+    else if (!t.node) o += t.directed ? " directed" : " undirected";
+    if (t.neighbors && !t.node) o += " materialize neighbors";
+    o += "\n";
+  }
   std::string indexes;
   for (auto& it : g.attrs) {
     const AttrDef& a = it.second;
