@@ -87,10 +87,12 @@ public class ScriptTests {
     using (Session s = db.NewSession()) {
       Graph g = s.GetGraph();
       int customer = g.FindType("Customer"), product = g.FindType("Product");
-      using (Value age = g.GetAttribute(g.NewNode(customer), g.FindAttribute(customer, "age")))
-        Assert.Equal(18, age.GetInteger());
-      using (Value added = g.GetAttribute(g.NewNode(product), g.FindAttribute(product, "added")))
-        Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc), added.GetTimestampAsDateTime());
+      Value age = g.GetAttribute(g.NewNode(customer), g.FindAttribute(customer, "age"));
+      Value added = g.GetAttribute(g.NewNode(product), g.FindAttribute(product, "added"));
+      Assert.Equal(18, age.GetInteger());
+      Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc), added.GetTimestampAsDateTime());
+      age.Dispose();
+      added.Dispose();
       return Describe(g);
     }
   }
