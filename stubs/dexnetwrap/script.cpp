@@ -475,7 +475,9 @@ DEXAPI int32_t CSharp_dex_script_ScriptParser_Parse(void* self, const char16_t* 
 DEXAPI void CSharp_dex_script_ScriptParser_GenerateSchemaScript(const char16_t* path, void* db) {
   guard([&] {
     Database* d = obj<Database>(db, "db");
-    if (!d->st || d->st->closed) throw Error("the database is closed");
+    if (!d->st) throw Error("the database is closed");
+    std::lock_guard<std::recursive_mutex> l(d->st->mu);
+    if (d->st->closed) throw Error("the database is closed");
     std::string file = utf8(str(path));
     std::ofstream f(file, std::ios::binary | std::ios::trunc);
     if (file.empty() || !f) throw Error("cannot write script '" + file + "'", IO);
