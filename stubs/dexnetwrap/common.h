@@ -2,6 +2,7 @@
 // Shared marshalling and error helpers: UTF-16 strings in and out, errors raised through the
 // callbacks that the C# side registers, null-pointer checks and the engine's log.
 #pragma once
+#include <cctype>
 #include <cstdint>
 #include <cstdlib>
 #include <cstring>
@@ -103,6 +104,35 @@ template <class F> void guard(F f) { guard<int>(0, [&] { f(); return 0; }); }
 template <class T> T* obj(void* p, const char* name = "this") {
   if (!p) throw Error(std::string("null object: ") + name, ArgumentNull, name);
   return static_cast<T*>(p);
+}
+
+// Text encodings a locale can pick (CSVReader.SetLocale and scripts).
+enum Encoding { Utf8, Latin1 };
+
+// The encoding named by the part of a locale after '.'; a locale without one means UTF-8.
+inline int encodingOf(const u16& locale) {
+  std::string s = dx::utf8(locale);
+  size_t dot = s.rfind('.');
+  std::string name = dot == std::string::npos ? s : s.substr(dot + 1), n;
+  for (char c : name) if (c != '-' && c != '_') n += (char)tolower((unsigned char)c);
+  if (n == "utf8") return Utf8;
+  if (n == "iso88591" || n == "latin1") return Latin1;
+  if (dot == std::string::npos) return Utf8;
+  throw Error("unsupported locale encoding: " + name);
+}
+
+inline u16 decode(const std::string& b, int enc) {
+  if (enc == Utf8) return dx::utf16(b);
+  u16 r;
+  for (unsigned char c : b) r += (char16_t)c;
+  return r;
+}
+
+inline std::string encode(const u16& s, int enc) {
+  if (enc == Utf8) return dx::utf8(s);
+  std::string r;
+  for (char16_t c : s) r += c < 256 ? (char)c : '?';
+  return r;
 }
 
 }  // namespace dx

@@ -12,6 +12,10 @@
 using dx::Error;
 using dx::StringList;
 using dx::Value;
+using dx::Utf8;
+using dx::encodingOf;
+using dx::decode;
+using dx::encode;
 
 namespace {
 
@@ -22,36 +26,6 @@ std::set<const void*> liveSet;
 void born(const void* p) { std::lock_guard<std::mutex> l(liveLock); liveSet.insert(p); }
 void died(const void* p) { std::lock_guard<std::mutex> l(liveLock); liveSet.erase(p); }
 bool alive(const void* p) { std::lock_guard<std::mutex> l(liveLock); return liveSet.count(p) > 0; }
-
-// ---- Encodings ----
-
-enum Encoding { Utf8, Latin1 };
-
-// The encoding named by the part of a locale after '.'; a locale without one means UTF-8.
-int encodingOf(const u16& locale) {
-  std::string s = dx::utf8(locale);
-  size_t dot = s.rfind('.');
-  std::string name = dot == std::string::npos ? s : s.substr(dot + 1), n;
-  for (char c : name) if (c != '-' && c != '_') n += (char)std::tolower((unsigned char)c);
-  if (n == "utf8") return Utf8;
-  if (n == "iso88591" || n == "latin1") return Latin1;
-  if (dot == std::string::npos) return Utf8;
-  throw Error("unsupported locale encoding: " + name);
-}
-
-u16 decode(const std::string& b, int enc) {
-  if (enc == Utf8) return dx::utf16(b);
-  u16 r;
-  for (unsigned char c : b) r += (char16_t)c;
-  return r;
-}
-
-std::string encode(const u16& s, int enc) {
-  if (enc == Utf8) return dx::utf8(s);
-  std::string r;
-  for (char16_t c : s) r += c < 256 ? (char)c : '?';
-  return r;
-}
 
 char16_t firstChar(const char16_t* s, const char* what) {
   u16 v = dx::str(s);

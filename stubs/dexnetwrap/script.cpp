@@ -40,16 +40,6 @@ std::string quote(const u16& s) {
 
 bool fileExists(const std::string& path) { struct stat st; return stat(path.c_str(), &st) == 0; }
 
-// The encoding a locale string picks, as CSVReader.SetLocale: the part after '.'.
-bool isLatin1(const std::string& locale) {
-  size_t dot = locale.find('.');
-  if (dot == std::string::npos) return false;
-  std::string e = lower(locale.substr(dot + 1));
-  if (e == "utf8" || e == "utf-8") return false;
-  if (e == "iso88591" || e == "iso-8859-1" || e == "latin1") return true;
-  throw Error("unknown locale encoding: " + locale.substr(dot + 1));
-}
-
 // ---- Tokens: words, quoted names or strings, and the punctuation ( ) , . -------------------------
 enum TokKind { TWord, TQuoted, TPunct };
 struct Tok { int kind; u16 text; int line; };
@@ -360,13 +350,11 @@ std::string run(const Stmt& s, Exec& x) {
 }
 
 bool parse(Parser& p, const std::string& path, bool execute, const std::string& locale) {
-  bool latin1 = isLatin1(locale);
+  int enc = encodingOf(utf16(locale));
   std::ifstream in(path, std::ios::binary);
   if (path.empty() || !in) throw Error("cannot read script '" + path + "'", IO);
   std::string bytes((std::istreambuf_iterator<char>(in)), std::istreambuf_iterator<char>());
-  u16 text;
-  if (latin1) for (unsigned char b : bytes) text += (char16_t)b;
-  else text = utf16(bytes.compare(0, 3, "\xEF\xBB\xBF") == 0 ? bytes.substr(3) : bytes);
+  u16 text = decode(enc == Utf8 && bytes.compare(0, 3, "\xEF\xBB\xBF") == 0 ? bytes.substr(3) : bytes, enc);
 
   std::vector<Fail> errs;
   std::vector<Stmt> stmts;
