@@ -123,7 +123,7 @@ public class ExportTests {
       v.Dispose();
       return true;
     }
-    public override bool GetEdge(long edge, EdgeExport ee) { ee.SetColor(Color.Red); return true; }
+    public override bool GetEdge(long edge, EdgeExport ee) { ee.SetDefaults(); ee.SetColor(Color.Red); return true; }
   }
 
   [Fact]
@@ -141,7 +141,7 @@ public class ExportTests {
 
       db.Graph.Export(db.File("s.dot"), ExportType.Graphviz, m);
       string dot = File.ReadAllText(db.File("s.dot"));
-      Assert.StartsWith("graph G {", dot);  // only the undirected edges are left
+      Assert.StartsWith("graph G {", dot);  // only the undirected edges are left, still undirected after SetDefaults
       Assert.Equal("\"O'Brien & <Co> \\\"x\\\"\"", Attr(DotLine(dot, "n" + db.People[1] + " ["), "label"));
       Assert.DoesNotContain("n" + db.Cities[0], dot);
     }

@@ -26,9 +26,9 @@ struct NodeExport {
   }
 };
 struct EdgeExport {
-  u16 label; bool directed; int32_t color, labelColor, width, fontSize;
+  u16 label; bool directed, typeDirected = true; int32_t color, labelColor, width, fontSize;  // typeDirected: of the exported type
   EdgeExport() { defaults(); }
-  void defaults() { label.clear(); directed = true; color = Black; labelColor = Black; width = 1; fontSize = 10; }
+  void defaults() { label.clear(); directed = typeDirected; color = Black; labelColor = Black; width = 1; fontSize = 10; }
 };
 
 // Director callbacks of a C# subclass (nullptr where it did not override the method).
@@ -272,7 +272,7 @@ std::string collect(dx::Graph* g, ExportManager* m, int kind) {
   for (int t : edgeTypes) {
     if (!dx::data(g).types.count(t) || !m->callEnableType(t)) continue;
     EdgeExport def;
-    def.directed = dx::typeOf(g, t).directed;
+    def.directed = def.typeDirected = dx::typeOf(g, t).directed;
     m->edgeRec = def;
     if (m->callGetEdgeType(t, &m->edgeRec)) def = m->edgeRec;
     std::set<int64_t> objs = dx::typeOf(g, t).objs;
