@@ -445,7 +445,8 @@ DEXAPI int32_t CSharp_dex_gdb_DefaultExport_EnableType(void* p, int32_t t) {
 // ---- Graph.Export ----
 DEXAPI void CSharp_dex_gdb_Graph_Export(void* gp, const char16_t* file, int32_t kind, void* mp) {
   dx::guard([&] {
-    dx::Graph* g = dx::obj<dx::Graph>(gp, "graph");
+    dx::GraphLock lock(gp);
+    dx::Graph* g = lock.g;
     ExportManager* m = dx::obj<ExportManager>(mp, "e");
     if (kind != Graphviz && kind != GraphML && kind != YGraphML) throw dx::Error("unknown export type " + std::to_string(kind));
     dx::data(g);
