@@ -182,6 +182,11 @@ public class ScriptTests {
     Assert.Contains("line 2:", errors);
     Assert.False(Parse(dir, Write(dir, "quote.txt", "use gdb Shop into '" + db + "\n"), true, out errors));
     Assert.Contains("unclosed quote", errors);
+    // A unique attribute cannot have a default: found by checking alone, before anything is made.
+    Assert.False(Parse(dir, Write(dir, "u1.txt", "use gdb Shop into '" + db + "'\ncreate node U (u string unique default 'a')\n"), false, out errors));
+    Assert.Contains("line 2:", errors);
+    Assert.False(Parse(dir, Write(dir, "u2.txt", "use gdb Shop into '" + db + "'\ncreate index Customer.age unique\n"), false, out errors));
+    Assert.Contains("line 2:", errors);
 
     // An unreadable script and an unknown locale are errors of the call.
     using (ScriptParser sp = new ScriptParser()) {

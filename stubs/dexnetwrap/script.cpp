@@ -188,6 +188,7 @@ void attrBody(Cursor& c, AttrSpec& a) {
   int k = c.pick(kinds, 3);
   if (k >= 0) a.kind = k;
   if (c.takeKw("default")) { a.def = literal(c, a.dt); a.hasDef = true; }
+  if (a.hasDef && a.kind == Unique) c.fail("a unique attribute cannot have a default value");
 }
 
 // ( <attr> <datatype> ..., ... )  after the '('
@@ -258,8 +259,8 @@ Stmt parseStmt(Cursor& c) {
 }
 
 // ---- Checking against the names a database would hold -------------------------------------------
-struct TypeNames { bool node = true; std::set<u16> attrs; };
-struct Model { bool open = false, blind = false; std::map<u16, TypeNames> types; std::set<u16> globals; };
+struct TypeNames { bool node = true; std::map<u16, bool> attrs; };  // attribute name -> has a default
+struct Model { bool open = false, blind = false; std::map<u16, TypeNames> types; std::map<u16, bool> globals; };
 
 void check(const Stmt& s, Model& m) {
   auto fail = [&](const std::string& msg) { throw Fail{s.line, msg}; };
@@ -274,8 +275,8 @@ void check(const Stmt& s, Model& m) {
         for (auto& t : db->g.types) m.types[t.second.name].node = t.second.node;
         for (auto& a : db->g.attrs) {
           if (a.second.session) continue;
-          if (a.second.type == GlobalType) m.globals.insert(a.second.name);
-          else if (db->g.types.count(a.second.type)) m.types[db->g.types[a.second.type].name].attrs.insert(a.second.name);
+          if (a.second.type == GlobalType) m.globals[a.second.name] = !a.second.def.null;
+          else if (db->g.types.count(a.second.type)) m.types[db->g.types[a.second.type].name].attrs[a.second.name] = !a.second.def.null;
         }
         db->close();
       } catch (const Error& e) { fail(e.what()); }
@@ -296,18 +297,19 @@ void check(const Stmt& s, Model& m) {
     TypeNames& t = m.types[s.name];
     t.node = s.op == NodeType;
     for (const AttrSpec& a : s.attrs)
-      if (!t.attrs.insert(a.name).second) fail("attribute '" + utf8(a.name) + "' given twice");
+      if (!t.attrs.emplace(a.name, a.hasDef).second) fail("attribute '" + utf8(a.name) + "' given twice");
     return;
   }
-  std::set<u16>* names = &m.globals;
+  std::map<u16, bool>* names = &m.globals;
   if (!s.global) {
     auto it = m.types.find(s.type);
     if (it == m.types.end()) fail("unknown type '" + utf8(s.type) + "'");
     names = &it->second.attrs;
   }
   std::string full = s.global ? "global attribute '" + utf8(s.name) + "'" : "attribute '" + utf8(s.type) + "." + utf8(s.name) + "'";
-  if (s.op == NewAttr && !names->insert(s.name).second) fail(full + " already exists");
+  if (s.op == NewAttr && !names->emplace(s.name, s.attrs[0].hasDef).second) fail(full + " already exists");
   if (s.op == NewIndex && !names->count(s.name)) fail("unknown " + full);
+  if (s.op == NewIndex && s.kind == Unique && names->at(s.name)) fail(full + " has a default value: it cannot be unique");
 }
 
 // ---- Carrying the statements out ------------------------------------------------------------
