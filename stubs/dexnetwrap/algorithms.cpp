@@ -23,40 +23,47 @@ void checkDir(int dir) {
 
 // What an algorithm may use: the node types, the edge types with their direction, and the excluded
 // nodes and edges. The given end nodes (start, source, destination) are used whatever their type.
+// Every method that reads or writes the graph holds the database's lock (lock()) while it does.
 struct Scope {
   std::shared_ptr<dx::SessionState> st;
+  dx::Graph gr;
   std::map<int, int> etypes;           // edge type -> direction followed
   std::set<int> ntypes;
   std::set<int64_t> exNodes, exEdges, ends;
 
-  explicit Scope(void* s) : st(dx::obj<dx::Session>(s, "session")->st) {}
+  explicit Scope(void* s) : st(dx::obj<dx::Session>(s, "session")->st), gr{st} {}
   virtual ~Scope() {}
   virtual void changing() {}           // called before every change of the settings
 
-  GraphData& data() { dx::Graph gr{st}; return dx::data(&gr); }
-  dx::TypeDef& type(int t) { dx::Graph gr{st}; return dx::typeOf(&gr, t); }
+  dx::GraphLock lock() { return dx::GraphLock(&gr); }
+  GraphData& data() { return dx::data(&gr); }
+  dx::TypeDef& type(int t) { return dx::typeOf(&gr, t); }
   void checkNode(int64_t n) {
-    dx::Graph gr{st};
+    auto l = lock();
     const dx::Obj& o = dx::objOf(&gr, n);
     if (!data().types.at(o.type).node) throw Error("object " + std::to_string(n) + " is not a node");
   }
 
   virtual void addEdgeType(int t, int dir) {
     changing(); checkDir(dir);
+    auto l = lock();
     if (type(t).node) throw Error("type " + std::to_string(t) + " is not an edge type");
     etypes[t] = dir;
   }
   virtual void addAllEdgeTypes(int dir) {
     changing(); checkDir(dir);
+    auto l = lock();
     for (auto& kv : data().types) if (!kv.second.node) etypes[kv.first] = dir;
   }
   void addNodeType(int t) {
     changing();
+    auto l = lock();
     if (!type(t).node) throw Error("type " + std::to_string(t) + " is not a node type");
     ntypes.insert(t);
   }
   void addAllNodeTypes() {
     changing();
+    auto l = lock();
     for (auto& kv : data().types) if (kv.second.node) ntypes.insert(kv.first);
   }
   void excludeNodes(void* p) {
@@ -136,6 +143,7 @@ struct Traversal : Scope {
   virtual void compute(const GraphData& g) = 0;
   void begin() {
     if (started) return;
+    auto l = lock();
     GraphData& g = data();
     order.clear();
     compute(g);
@@ -191,6 +199,7 @@ struct Context : Scope {
     maxHops = h; include = inc;
   }
   dx::Objects* compute() {
+    auto l = lock();
     GraphData& g = data();
     std::vector<std::pair<int64_t, int>> order;
     bfs(g, node, maxHops, dx::InvalidOID, order, nullptr);
@@ -233,6 +242,7 @@ struct SinglePairShortestPath : ShortestPath {
 struct SinglePairShortestPathBFS : SinglePairShortestPath {
   SinglePairShortestPathBFS(void* s, int64_t a, int64_t b) : SinglePairShortestPath(s, a, b) {}
   void run() override {
+    auto l = lock();
     GraphData& g = data();
     clear();
     std::vector<std::pair<int64_t, int>> order;
@@ -252,7 +262,7 @@ struct SinglePairShortestPathDijkstra : SinglePairShortestPath {
   void addAllEdgeTypes(int dir) override { Scope::addAllEdgeTypes(dir); weights.clear(); }
   void addWeightedEdgeType(int t, int dir, int attr) {
     Scope::addEdgeType(t, dir);
-    dx::Graph gr{st};
+    auto l = lock();
     dx::AttrDef& a = dx::attrOf(&gr, attr);
     if (a.type != t && a.type != dx::GlobalType) throw Error("attribute " + std::to_string(attr) + " does not apply to type " + std::to_string(t));
     if (a.dt != dx::DInteger && a.dt != dx::DLong && a.dt != dx::DDouble) throw Error("attribute " + std::to_string(attr) + " is not numeric");
@@ -264,9 +274,9 @@ struct SinglePairShortestPathDijkstra : SinglePairShortestPath {
   }
   static double number(const dx::Value& v) { return v.dt == dx::DDouble ? v.d : (double)v.i; }
   void run() override {
+    auto l = lock();
     GraphData& g = data();
     clear();
-    dx::Graph gr{st};
     std::map<int, const dx::AttrDef*> wattr;
     for (auto& w : weights) {
       const dx::AttrDef& a = dx::attrOf(&gr, w.second);
@@ -355,7 +365,6 @@ struct Connectivity : Scope {
     for (size_t i = 0; i < comps.size(); i++) for (int64_t n : comps[i]) result.of[n] = i;
     ran = true;
     if (materialized.empty()) return;
-    dx::Graph gr{st};
     dx::writable(&gr);
     int a = dx::findAttribute(&gr, dx::GlobalType, materialized);
     if (a != dx::InvalidAttribute) dx::removeAttribute(&gr, a);
@@ -378,6 +387,7 @@ struct WeakConnectivity : Connectivity {
 struct WeakConnectivityDFS : WeakConnectivity {
   explicit WeakConnectivityDFS(void* s) : WeakConnectivity(s) {}
   void run() override {
+    auto l = lock();
     GraphData& g = data();
     std::vector<std::vector<int64_t>> comps;
     std::set<int64_t> seen;
@@ -404,6 +414,7 @@ struct StrongConnectivityGabow : StrongConnectivity {
   // Gabow's path-based method: a stack S of visited nodes not yet in a component and a stack P of
   // the roots of the candidate components on the current path.
   void run() override {
+    auto l = lock();
     GraphData& g = data();
     std::vector<std::vector<int64_t>> comps;
     std::map<int64_t, int> pre;
@@ -444,8 +455,8 @@ struct StrongConnectivityGabow : StrongConnectivity {
 
 // Rebuilds the components from a materialized attribute.
 ConnectedComponents* fromAttribute(void* s, const u16& name) {
-  std::shared_ptr<dx::SessionState> st = dx::obj<dx::Session>(s, "session")->st;
-  dx::Graph gr{st};
+  dx::Graph gr{dx::obj<dx::Session>(s, "session")->st};
+  dx::GraphLock l(&gr);
   int a = dx::findAttribute(&gr, dx::GlobalType, name);
   if (a == dx::InvalidAttribute) throw Error("no materialized attribute " + dx::utf8(name));
   const dx::AttrDef& ad = dx::attrOf(&gr, a);
