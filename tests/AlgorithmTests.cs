@@ -94,6 +94,14 @@ public class AlgorithmTests {
       excl.ExcludeNodes(nodes); excl.ExcludeEdges(edges);
     }
     Assert.Equal(Visit(s.a, 0, s.c, 1), Walk(excl));
+    // Undirected L edges r-p, q-p, r-q, t-r, made out of oid order: neighbours go by ascending oid,
+    // and DFS stays a preorder with a hop limit: r, entered at depth 2 under q, is not expanded.
+    int P = db.Graph.NewNodeType("P"), L = db.Graph.NewEdgeType("L", false, false);
+    long p = db.Graph.NewNode(P), q = db.Graph.NewNode(P), r = db.Graph.NewNode(P), t = db.Graph.NewNode(P);
+    db.Graph.NewEdge(L, r, p); db.Graph.NewEdge(L, q, p); db.Graph.NewEdge(L, r, q); db.Graph.NewEdge(L, t, r);
+    var dfs = new TraversalDFS(S, p);
+    dfs.AddNodeType(P); dfs.AddEdgeType(L, EdgesDirection.Outgoing); dfs.SetMaximumHops(2);
+    Assert.Equal(Visit(p, 0, q, 1, r, 2), Walk(dfs));
   }
 
   [Fact]

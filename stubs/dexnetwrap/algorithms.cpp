@@ -165,18 +165,16 @@ struct TraversalBFS : Traversal {
 
 struct TraversalDFS : Traversal {
   TraversalDFS(void* s, int64_t node) : Traversal(s, node) {}
-  // Preorder. With a hop limit a node reached again by a shorter way is expanded again (not
-  // returned again), so every node within the limit along some way is found.
+  // Preorder: each node is entered once, by the first way found; its depth is the hops along that
+  // way, and a node at the hop limit is not expanded.
   void compute(const GraphData& g) override {
     if (!usable(g, start)) return;
     struct Frame { int64_t node; int depth; std::vector<Step> next; size_t i; };
-    std::map<int64_t, int> best;
+    std::set<int64_t> seen;
     std::vector<Frame> stack;
     auto enter = [&](int64_t n, int d) {
-      auto it = best.find(n);
-      if (it == best.end()) order.push_back({n, d});
-      else if (maxHops == 0 || d >= it->second) return;
-      best[n] = d;
+      if (!seen.insert(n).second) return;
+      order.push_back({n, d});
       stack.push_back({n, d, (maxHops > 0 && d >= maxHops) ? std::vector<Step>() : steps(g, n), 0});
     };
     enter(start, 0);
