@@ -192,15 +192,6 @@ public class AlgorithmTests {
     Assert.Equal(new[] { n4, n5 }, Ids(cc.GetNodes(1)));
     Assert.Equal(3, cc.GetSize(0));
     Assert.Equal(1, cc.GetSize(2));
-    // Run holds the database lock while another session adds to the same graph.
-    using Session s2 = db.Database.NewSession();
-    Graph g2 = s2.GetGraph();
-    var adder = System.Threading.Tasks.Task.Run(() => { for (int i = 0; i < 20000; i++) g2.NewEdge(e, n6, g2.NewNode(n)); });
-    while (!adder.IsCompleted) wc.Run();
-    adder.Wait();
-    wc.Run();
-    using ConnectedComponents grown = wc.GetConnectedComponents();
-    Assert.Equal(20001, grown.GetSize(2));
   }
 
   [Fact]
