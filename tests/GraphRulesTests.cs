@@ -108,6 +108,7 @@ public class GraphRulesTests : IDisposable {
       Refused(() => g.SetAttribute(a, text, S("t")));
       Refused(() => g.GetAttribute(a, text));
       Refused(() => g.GetAttributeText(a, key));
+      Refused(() => g.GetAttributeStatistics(text, false));  // no Text Values handed out
       using (TextStream t = new TextStream(false)) Refused(() => t.Write(new[] { 'x' }, 1));
       Refused(() => g.NewEdge(e, key, I(1), key, I(5)));
       long edge = g.NewEdge(e, a, b);

@@ -65,6 +65,7 @@ public class GraphTests : IDisposable {
       g.SetAttribute(b, age, I(40));
       WriteText(g, a, bio, "likes graphs", false);
       e = g.NewEdge(knows, a, b);
+      g.Drop(g.NewNode(person));  // its oid is never given again
       Assert.Equal(F("a.dex"), db.GetPath());
     }
     using (Database db = dex.Open(F("a.dex"), false))
@@ -82,7 +83,9 @@ public class GraphTests : IDisposable {
       Assert.Equal(40, g.GetAttribute(b, age).GetInteger());
       Assert.Equal("likes graphs", ReadText(g, a, bio));
       Assert.Equal(b, g.GetEdgePeer(e, a));
-      Assert.Equal(18, g.GetAttribute(g.NewNode(person), age).GetInteger());  // the default survived too
+      long c = g.NewNode(person);
+      Assert.Equal(e + 2, c);  // oids are not reused after reopening
+      Assert.Equal(18, g.GetAttribute(c, age).GetInteger());  // the default survived too
 
       // Commit writes the file: a read-only copy opened afterwards sees the change.
       s.Begin();
@@ -214,6 +217,8 @@ public class GraphTests : IDisposable {
       Assert.Equal("first second", ReadText(g, b, fx));
       WriteText(g, b, fx, "new", false);
       Assert.Equal("new", ReadText(g, b, fx));
+      g.SetAttribute(b, fx, null);  // a null Value clears a Text value too
+      Assert.Null(ReadText(g, b, fx));
       Assert.Null(ReadText(g, c, fx));
 
       long e1 = g.NewEdge(link, a, b);
@@ -324,6 +329,11 @@ public class GraphTests : IDisposable {
       Value one = I(1);
       Assert.Equal(4, g.GetAttributeIntervalCount(num, one, true, five, true));
       Assert.Equal(1, g.GetAttributeIntervalCount(num, one, false, five, false));
+      g.SetAttribute(extra, num, one);  // 1 and 5 now tie for the mode; an even count
+      using (AttributeStatistics st = g.GetAttributeStatistics(num, false)) {
+        Assert.Equal(1, st.GetMode().GetInteger());
+        Assert.Equal(3.5, st.GetMedian());
+      }
     }
   }
 
@@ -352,6 +362,7 @@ public class GraphTests : IDisposable {
       Assert.Equal(3, c.Count());
       using (Objects smp = a.Sample(b, 5)) Assert.Equal(new long[] { 1, 9 }, L(smp));
       using (Objects smp = a.Sample(null, 2)) { Assert.Equal(2, smp.Count()); Assert.True(a.Contains(smp)); }
+      Assert.True(Enumerable.Range(0, 20).Select(_ => { using (Objects x = a.Sample(null, 1)) return x.Any(); }).Distinct().Count() > 1);
       using (var it = a.IteratorFromIndex(2)) Assert.Equal(new long[] { 5, 9 }, Drain(it.HasNext, it.Next));
       using (var it = a.IteratorFromElement(3)) Assert.Equal(new long[] { 3, 5, 9 }, Drain(it.HasNext, it.Next));
       c.Clear();

@@ -204,7 +204,7 @@ DEXAPI int32_t CSharp_dex_gdb_Graph_GetObjectType(void* p, int64_t oid) {
 DEXAPI void CSharp_dex_gdb_Graph_SetAttribute(void* p, int64_t oid, int32_t attr, void* v) {
   guard([&] {
     GRAPH;
-    if (attrOf(g, attr).dt == DText) throw Error("a Text attribute is set through SetAttributeText");
+    if (attrOf(g, attr).dt == DText && v && !((Value*)v)->null) throw Error("a Text attribute is set through SetAttributeText");
     setAttribute(g, oid, attr, v ? *(Value*)v : nullValue(attrOf(g, attr).dt));
   });
 }
@@ -486,6 +486,7 @@ DEXAPI void* CSharp_dex_gdb_Graph_GetAttributeStatistics(void* p, int32_t attr, 
   return guard<void*>(nullptr, [&] {
     GRAPH;
     AttrDef& a = attrOf(g, attr);
+    if (a.dt == DText) throw Error("a Text attribute has no statistics");
     AttributeStatistics* s = new AttributeStatistics();
     s->min = s->max = s->mode = nullValue(a.dt);
     std::vector<Value> vs;
