@@ -128,6 +128,7 @@ static void readImage(const std::string& file, GraphData& g, u16& alias, int64_t
   for (int32_t n = r.count(); n > 0; n--) {
     AttrDef a;
     a.id = r.i32(); a.type = r.i32(); a.dt = r.i32(); a.kind = r.i32(); a.name = r.str(); a.def = r.val();
+    if (a.dt < DBoolean || a.dt > DOID || a.kind < Basic || a.kind > Unique) throw Error("damaged database file: " + file, IO);
     for (int32_t k = r.count(); k > 0; k--) { int64_t oid = r.i64(); a.vals[oid] = r.val(); }
     g.attrs[a.id] = a;
   }
