@@ -7,6 +7,7 @@
 #include <cstdlib>
 #include <cstring>
 #include <fstream>
+#include <mutex>
 #include <stdexcept>
 #include <string>
 #include <vector>
@@ -74,10 +75,11 @@ inline char16_t* ret(const u16& s) {
 }
 
 // The engine's log: set by new Dex(config); levels as the C# LogLevel (Off 0, Severe 1, Info 3).
-struct LogSettings { std::string file; int level = 0; };
+struct LogSettings { std::string file; int level = 0; std::mutex lock; };
 inline LogSettings& logSettings() { static LogSettings l; return l; }
 inline void log(int level, const std::string& msg) {
   LogSettings& l = logSettings();
+  std::lock_guard<std::mutex> hold(l.lock);
   if (l.file.empty() || l.level == 0 || level > l.level) return;
   static const char* names[] = {"OFF", "SEVERE", "WARNING", "INFO", "CONFIG", "FINE", "DEBUG"};
   std::ofstream(l.file, std::ios::app) << names[level] << ": " << msg << "\n";

@@ -78,8 +78,10 @@ DEXAPI void* CSharp_new_dex_gdb_Dex(void* config) {
   return dx::guard<void*>(nullptr, [&] {
     Dex* d = new Dex();
     if (config) d->config = *static_cast<DexConfig*>(config);
-    dx::logSettings().file = dx::utf8(d->config.logFile);
-    dx::logSettings().level = d->config.logLevel;
+    dx::LogSettings& log = dx::logSettings();
+    std::lock_guard<std::mutex> hold(log.lock);
+    log.file = dx::utf8(d->config.logFile);
+    log.level = d->config.logLevel;
     return d;
   });
 }
