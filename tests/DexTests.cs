@@ -79,3 +79,34 @@ public class DexTests {
     }
   }
 }
+
+// The engine's log is one per process, so this runs alone.
+[CollectionDefinition("log", DisableParallelization = true)]
+public class LogCollection {}
+
+[Collection("log")]
+public class LogTests {
+  [Fact]
+  public void LogFileGetsDatabaseEventsAndErrors() {
+    string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+    Directory.CreateDirectory(folder);
+    string log = Path.Combine(folder, "dex.log");
+    DexConfig cfg = new DexConfig();
+    cfg.SetLogFile(log);
+    cfg.SetLogLevel(LogLevel.Info);
+    Dex dex = new Dex(cfg);
+    Database db = dex.Create(Path.Combine(folder, "a.gdb"), "a");
+    Assert.Throws<IOException>(() => dex.Open(Path.Combine(folder, "missing.gdb"), false));
+    db.Close();
+    cfg.SetLogLevel(LogLevel.Off);
+    new Dex(cfg).Close();
+    dex.Close();
+    string[] lines = File.ReadAllLines(log);
+    Assert.Equal(3, lines.Length);
+    Assert.StartsWith("INFO", lines[0]);
+    Assert.StartsWith("SEVERE", lines[1]);
+    Assert.StartsWith("INFO", lines[2]);
+    Directory.Delete(folder, true);
+  }
+}
+
