@@ -349,6 +349,18 @@ public class IoTests : IDisposable {
         Assert.Throws<ApplicationException>(() => fl.Run());
       }
       Assert.Equal(0, db.G.CountNodes());
+      using (var r = new CSVReader()) using (var pl = db.People(r)) {
+        r.SetStartLine(1); r.Open(people);
+        var fresh = new List<LoaderEvents>();  // new listeners may get the memory of disposed ones
+        for (int i = 0; i < 20; i++) {
+          using (var gone = new LoaderEvents()) pl.Register(gone);
+          fresh.Add(new LoaderEvents());
+        }
+        pl.Run();
+        Assert.All(fresh, l => { Assert.Empty(l.Seen); l.Dispose(); });
+        r.Dispose();
+        Assert.Throws<ApplicationException>(() => pl.Run());  // the reader was disposed
+      }
     }
   }
 }

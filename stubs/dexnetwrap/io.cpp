@@ -20,12 +20,23 @@ using dx::encode;
 namespace {
 
 // Readers, writers and listeners that a loader or exporter points to without owning them. C# may
-// dispose them first; a loader or exporter checks they are still alive before it uses them.
+// dispose them first, and a new one may then get the same address: each gets a serial number when
+// made, and a loader or exporter checks the one it was given is still alive before it uses it.
 std::mutex liveLock;
-std::set<const void*> liveSet;
-void born(const void* p) { std::lock_guard<std::mutex> l(liveLock); liveSet.insert(p); }
-void died(const void* p) { std::lock_guard<std::mutex> l(liveLock); liveSet.erase(p); }
-bool alive(const void* p) { std::lock_guard<std::mutex> l(liveLock); return liveSet.count(p) > 0; }
+std::map<const void*, int64_t> liveMap;
+int64_t lastSerial = 0;
+int64_t born(const void* p) { std::lock_guard<std::mutex> l(liveLock); return liveMap[p] = ++lastSerial; }
+void died(const void* p) { std::lock_guard<std::mutex> l(liveLock); liveMap.erase(p); }
+template <class T> struct Ref {
+  T* p; int64_t serial;
+  Ref(T* t = nullptr) : p(t), serial(t ? t->serial : 0) {}
+  T* operator->() const { return p; }
+  bool alive() const {
+    std::lock_guard<std::mutex> l(liveLock);
+    auto i = liveMap.find(p);
+    return i != liveMap.end() && i->second == serial;
+  }
+};
 
 char16_t firstChar(const char16_t* s, const char* what) {
   u16 v = dx::str(s);
@@ -42,7 +53,7 @@ struct RowReader {
   int32_t (*dRead)(void*) = nullptr;
   int32_t (*dGetRow)() = nullptr;
   void (*dClose)() = nullptr;
-  RowReader() { born(this); }
+  int64_t serial = born(this);
   virtual ~RowReader() { died(this); }
   virtual bool reset() { return false; }
   virtual bool read(StringList& row) { row.v.clear(); return false; }
@@ -135,7 +146,7 @@ struct CSVReader : RowReader {
 struct RowWriter {
   void (*dWrite)(void*) = nullptr;
   void (*dClose)() = nullptr;
-  RowWriter() { born(this); }
+  int64_t serial = born(this);
   virtual ~RowWriter() { died(this); }
   virtual void write(const StringList&) {}
   virtual void close() {}
@@ -299,19 +310,19 @@ struct TypeLoaderEvent {
 
 struct TypeLoaderListener {
   void (*dNotify)(void*) = nullptr;
-  TypeLoaderListener() { born(this); }
+  int64_t serial = born(this);
   virtual ~TypeLoaderListener() { died(this); }
   void notify(TypeLoaderEvent* e) { if (dNotify) dNotify(e); }  // native behaviour: nothing
 };
 
 struct TypeLoader {
-  RowReader* reader = nullptr;
+  Ref<RowReader> reader;
   dx::Graph graph;
   int type = dx::InvalidType, freq = 0, enc = -1;
   std::vector<int32_t> attrs, pos;
   std::vector<int> dts;
   std::string tsFormat = "yyyy-MM-dd HH:mm:ss", logPath;
-  std::vector<TypeLoaderListener*> listeners;
+  std::vector<Ref<TypeLoaderListener>> listeners;
   TypeLoaderEvent ev;       // handed to listeners, not owned by them
   StringList row;
   std::ofstream* logOut = nullptr;
@@ -327,8 +338,8 @@ struct TypeLoader {
   }
   int lineNo() { int r = reader->doGetRow(); return r >= 0 ? r + 1 : (int)ev.count; }
   void emit() {
-    std::vector<TypeLoaderListener*> ls = listeners;
-    for (TypeLoaderListener* l : ls) if (alive(l)) l->notify(&ev);
+    std::vector<Ref<TypeLoaderListener>> ls = listeners;
+    for (auto& l : ls) if (l.alive()) l->notify(&ev);
   }
   void begin(int phase, int phases, int part, int parts, int steps) {
     ev.phase = phase; ev.phases = phases; ev.part = part; ev.parts = parts; ev.steps = steps;
@@ -355,8 +366,8 @@ struct TypeLoader {
   // that many partitions, each reading the rows again.
   void run(int parts) {
     if (parts < 0) throw Error("the number of partitions must be at least 1");
-    if (!reader) throw Error("no row reader set");
-    if (!alive(reader)) throw Error("the row reader was disposed");
+    if (!reader.p) throw Error("no row reader set");
+    if (!reader.alive()) throw Error("the row reader was disposed");
     if (!graph.st) throw Error("no graph set");
     dx::GraphLock lock(&graph);
     dx::writable(&graph);
@@ -371,7 +382,7 @@ struct TypeLoader {
       if (pos[k] < 0) throw Error("negative column position");
       dts.push_back(a.dt);
     }
-    if (enc >= 0) if (CSVReader* c = dynamic_cast<CSVReader*>(reader)) c->enc = enc;
+    if (enc >= 0) if (CSVReader* c = dynamic_cast<CSVReader*>(reader.p)) c->enc = enc;
     std::ofstream log;
     if (!logPath.empty()) {
       log.open(logPath, std::ios::app);
@@ -464,18 +475,18 @@ struct TypeExporterEvent {
 
 struct TypeExporterListener {
   void (*dNotify)(void*) = nullptr;
-  TypeExporterListener() { born(this); }
+  int64_t serial = born(this);
   virtual ~TypeExporterListener() { died(this); }
   void notify(TypeExporterEvent* e) { if (dNotify) dNotify(e); }  // native behaviour: nothing
 };
 
 struct TypeExporter {
-  RowWriter* writer = nullptr;
+  Ref<RowWriter> writer;
   dx::Graph graph;
   int type = dx::InvalidType, freq = 0;
   bool header = false;
   std::vector<int32_t> attrs;
-  std::vector<TypeExporterListener*> listeners;
+  std::vector<Ref<TypeExporterListener>> listeners;
   TypeExporterEvent ev;     // handed to listeners, not owned by them
   StringList row;           // handed to C# writers, not owned by them
 
@@ -492,16 +503,16 @@ struct TypeExporter {
     return v.dt == dx::DString || v.dt == dx::DText ? v.s : dx::utf16(dx::toText(v));
   }
   void emit() {
-    std::vector<TypeExporterListener*> ls = listeners;
-    for (TypeExporterListener* l : ls) if (alive(l)) l->notify(&ev);
+    std::vector<Ref<TypeExporterListener>> ls = listeners;
+    for (auto& l : ls) if (l.alive()) l->notify(&ev);
   }
   void write() {
-    if (!alive(writer)) throw Error("the row writer was disposed");
+    if (!writer.alive()) throw Error("the row writer was disposed");
     writer->doWrite(row);
   }
   void run() {
-    if (!writer) throw Error("no row writer set");
-    if (!alive(writer)) throw Error("the row writer was disposed");
+    if (!writer.p) throw Error("no row writer set");
+    if (!writer.alive()) throw Error("the row writer was disposed");
     if (!graph.st) throw Error("no graph set");
     dx::GraphLock lock(&graph);
     dx::data(&graph);
