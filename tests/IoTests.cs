@@ -123,6 +123,11 @@ public class IoTests : IDisposable {
     public override int GetRow() { return next - 1; }
   }
 
+  class OnceReader : MemoryReader {
+    public OnceReader(string[][] rows) : base(rows) { }
+    public override bool Reset() { return false; }
+  }
+
   class MemoryWriter : RowWriter {
     public List<string> Rows = new List<string>();
     public override void Write(StringList row) { Rows.Add(Join(row)); }
@@ -274,6 +279,8 @@ public class IoTests : IDisposable {
       fr.SetStartLine(1); fr.Open(friends);
       using (var fl = db.Friends(fr)) fl.Run();
       Assert.Equal(Expected, db.Describe());
+      using (var once = new OnceReader(rows)) using (var pl = db.People(once))
+        Assert.Throws<ApplicationException>(() => pl.RunTwoPhases());  // phase 1 cannot read the rows again
     }
   }
 

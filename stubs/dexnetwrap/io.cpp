@@ -431,6 +431,7 @@ struct TypeLoader {
           bad(e.what());
         }
       }
+      if (idx < oids.size()) throw Error("the row reader gave fewer rows than in the first phase");
       finish(p == parts - 1);
     }
   }
