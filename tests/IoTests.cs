@@ -332,6 +332,11 @@ public class IoTests : IDisposable {
       Assert.True(r.Read(row));
       var e = Assert.Throws<ApplicationException>(() => r.Read(row));
       Assert.Contains("line 2", e.Message);
+      r.SetMultilines(1);
+      r.Open(WriteFile("three.csv", "\"a\nb\nc\"\n"));
+      Assert.Throws<ApplicationException>(() => r.Read(row));  // two extra lines, one allowed
+      r.SetMultilines(2); r.Reset();
+      Assert.True(r.Read(row));
       Assert.Throws<IOException>(() => r.Open(Path.Combine(dir, "missing.csv")));
       Assert.Throws<ApplicationException>(() => r.SetLocale("en_US.KOI8-R"));
     }
