@@ -123,6 +123,11 @@ public class IoTests : IDisposable {
     public override int GetRow() { return next - 1; }
   }
 
+  class OnceReader : MemoryReader {
+    public OnceReader(string[][] rows) : base(rows) { }
+    public override bool Reset() { return false; }
+  }
+
   class MemoryWriter : RowWriter {
     public List<string> Rows = new List<string>();
     public override void Write(StringList row) { Rows.Add(Join(row)); }
@@ -274,6 +279,8 @@ public class IoTests : IDisposable {
       fr.SetStartLine(1); fr.Open(friends);
       using (var fl = db.Friends(fr)) fl.Run();
       Assert.Equal(Expected, db.Describe());
+      using (var once = new OnceReader(rows)) using (var pl = db.People(once))
+        Assert.Throws<ApplicationException>(() => pl.RunTwoPhases());  // phase 1 cannot read the rows again
     }
   }
 
@@ -325,6 +332,11 @@ public class IoTests : IDisposable {
       Assert.True(r.Read(row));
       var e = Assert.Throws<ApplicationException>(() => r.Read(row));
       Assert.Contains("line 2", e.Message);
+      r.SetMultilines(1);
+      r.Open(WriteFile("three.csv", "\"a\nb\nc\"\n"));
+      Assert.Throws<ApplicationException>(() => r.Read(row));  // two extra lines, one allowed
+      r.SetMultilines(2); r.Reset();
+      Assert.True(r.Read(row));
       Assert.Throws<IOException>(() => r.Open(Path.Combine(dir, "missing.csv")));
       Assert.Throws<ApplicationException>(() => r.SetLocale("en_US.KOI8-R"));
     }
@@ -349,6 +361,18 @@ public class IoTests : IDisposable {
         Assert.Throws<ApplicationException>(() => fl.Run());
       }
       Assert.Equal(0, db.G.CountNodes());
+      using (var r = new CSVReader()) using (var pl = db.People(r)) {
+        r.SetStartLine(1); r.Open(people);
+        var fresh = new List<LoaderEvents>();  // new listeners may get the memory of disposed ones
+        for (int i = 0; i < 20; i++) {
+          using (var gone = new LoaderEvents()) pl.Register(gone);
+          fresh.Add(new LoaderEvents());
+        }
+        pl.Run();
+        Assert.All(fresh, l => { Assert.Empty(l.Seen); l.Dispose(); });
+        r.Dispose();
+        Assert.Throws<ApplicationException>(() => pl.Run());  // the reader was disposed
+      }
     }
   }
 }
