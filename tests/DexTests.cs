@@ -20,14 +20,14 @@ public class DexTests {
       cfg.SetLogLevel(LogLevel.Debug);
       cfg.SetRecoveryEnabled(true);
       cfg.SetRecoveryCheckpointTime(123456789012L);
-      cfg.SetHighAvailabilityIP("127.0.0.1:7777");
+      cfg.SetHighAvailabilityIP("localhost:7777");
       Assert.Equal(512, cfg.GetCacheMaxSize());
       Assert.Equal("ABC-123", cfg.GetLicense());
       Assert.Equal("dex.log", cfg.GetLogFile());
       Assert.Equal(LogLevel.Debug, cfg.GetLogLevel());
       Assert.True(cfg.GetRecoveryEnabled());
       Assert.Equal(123456789012L, cfg.GetRecoveryCheckpointTime());
-      Assert.Equal("127.0.0.1:7777", cfg.GetHighAvailabilityIP());
+      Assert.Equal("localhost:7777", cfg.GetHighAvailabilityIP());
       cfg.SetLogFile("");
       Dex dex = new Dex(cfg);
       Assert.False(dex.IsClosed());
