@@ -167,6 +167,13 @@ public class ScriptTests {
     (code, err) = RunProgram(dir);
     Assert.NotEqual(0, code);
     Assert.Contains("Wrong number or arguments", err);
+
+    // A second argument that is no boolean word runs nothing.
+    string other = NewDir();
+    (code, err) = RunProgram(other, Path.Combine(example, "example", "schema.txt"), "no");
+    Assert.NotEqual(0, code);
+    Assert.Contains("Wrong execute argument", err);
+    Assert.False(File.Exists(Path.Combine(other, "library.gdb")));
   }
 
   [Fact]

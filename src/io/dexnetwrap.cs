@@ -311,7 +311,7 @@ public class ScriptParser : IDisposable {
     if(args.Length == 0 || args.Length > 2)
       throw new ApplicationException("Wrong number or arguments");
      
-    // Execution defaults to true. A second argument that bool.Parse rejects leaves it at true.
+    // Execution defaults to true. A second argument that bool.Parse rejects is an error.
     bool execute = true;
     if(args.Length == 2)
     {
@@ -322,6 +322,7 @@ public class ScriptParser : IDisposable {
       }
       catch(Exception e)
       {	        
+        throw new ApplicationException("Wrong execute argument (true or false): " + args[1], e);
       }
     }
 
