@@ -174,6 +174,11 @@ public class ScriptTests {
     Assert.NotEqual(0, code);
     Assert.Contains("Wrong execute argument", err);
     Assert.False(File.Exists(Path.Combine(other, "library.gdb")));
+
+    // A script with an error ends with a non-zero exit code.
+    (code, err) = RunProgram(other, Write(other, "typo.txt", "create egde E\n"));
+    Assert.NotEqual(0, code);
+    Assert.Contains("egde", err);
   }
 
   [Fact]

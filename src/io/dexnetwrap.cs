@@ -327,7 +327,8 @@ public class ScriptParser : IDisposable {
     }
 
     ScriptParser sp = new ScriptParser();
-    sp.Parse(args[0], execute, "");
+    if(!sp.Parse(args[0], execute, ""))
+      Environment.ExitCode = 1;
   }
 
   public ScriptParser() : this(dexnetwrapPINVOKE.new_dex_script_ScriptParser(), true) {
