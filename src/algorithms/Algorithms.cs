@@ -1,4 +1,388 @@
 namespace com.brarevan.dex.algorithms {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Result of a connectivity run, giving component ids, node sets and sizes. It also serves as a
+/// standalone reader over a materialized attribute.
+/// </summary>
+public class ConnectedComponents : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ConnectedComponents(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ConnectedComponents obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ConnectedComponents() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          dexnetwrapPINVOKE.delete_dex_algorithms_ConnectedComponents(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  /// <summary>
+  /// Close is an alias for Dispose. Either one leaves IsClosed returning true.
+  /// </summary>
+  public void Close() {
+    Dispose();
+  }
+
+  public bool IsClosed() {
+    // This also returns true for a wrapper created around a zero pointer.
+    return (IntPtr.Zero == swigCPtr.Handle);
+  }
+
+  /// <summary>
+  /// Opens the component data stored under the named materialized attribute for the given session.
+  /// </summary>
+  public ConnectedComponents(com.brarevan.dex.gdb.Session s, string materializedattribute) : this(dexnetwrapPINVOKE.new_dex_algorithms_ConnectedComponents(com.brarevan.dex.gdb.Session.getCPtr(s), materializedattribute), true) {
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public long GetConnectedComponent(long idNode) {
+    long ret = dexnetwrapPINVOKE.dex_algorithms_ConnectedComponents_GetConnectedComponent(swigCPtr, idNode);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public long GetCount() {
+    long ret = dexnetwrapPINVOKE.dex_algorithms_ConnectedComponents_GetCount(swigCPtr);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public com.brarevan.dex.gdb.Objects GetNodes(long idConnectedComponent) {
+    IntPtr cPtr = dexnetwrapPINVOKE.dex_algorithms_ConnectedComponents_GetNodes(swigCPtr, idConnectedComponent);
+    // The returned Objects owns its native handle, so the caller should dispose it. A zero pointer
+    // from native code yields null.
+    com.brarevan.dex.gdb.Objects ret = (cPtr == IntPtr.Zero) ? null : new com.brarevan.dex.gdb.Objects(cPtr, true);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve(); 
+    return ret;
+  }
+
+  public long GetSize(long idConnectedComponent) {
+    long ret = dexnetwrapPINVOKE.dex_algorithms_ConnectedComponents_GetSize(swigCPtr, idConnectedComponent);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+}
+
+}
+namespace com.brarevan.dex.algorithms {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Base for connectivity algorithms. Configure node types and exclusions, then Run, then read the
+/// result with GetConnectedComponents.
+/// </summary>
+public class Connectivity : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Connectivity(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Connectivity obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Connectivity() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          dexnetwrapPINVOKE.delete_dex_algorithms_Connectivity(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public void Close() {
+    Dispose();
+  }
+
+  public bool IsClosed() {
+    return (IntPtr.Zero == swigCPtr.Handle);
+  }
+
+  public virtual void AddNodeType(int t) {
+    dexnetwrapPINVOKE.dex_algorithms_Connectivity_AddNodeType(swigCPtr, t);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void AddAllNodeTypes() {
+    dexnetwrapPINVOKE.dex_algorithms_Connectivity_AddAllNodeTypes(swigCPtr);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void ExcludeNodes(com.brarevan.dex.gdb.Objects nodes) {
+    dexnetwrapPINVOKE.dex_algorithms_Connectivity_ExcludeNodes(swigCPtr, com.brarevan.dex.gdb.Objects.getCPtr(nodes));
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void ExcludeEdges(com.brarevan.dex.gdb.Objects edges) {
+    dexnetwrapPINVOKE.dex_algorithms_Connectivity_ExcludeEdges(swigCPtr, com.brarevan.dex.gdb.Objects.getCPtr(edges));
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// Each call wraps a new owning ConnectedComponents, which the caller must dispose. A zero native
+  /// pointer gives null.
+  /// </summary>
+  public ConnectedComponents GetConnectedComponents() {
+    IntPtr cPtr = dexnetwrapPINVOKE.dex_algorithms_Connectivity_GetConnectedComponents(swigCPtr);
+    ConnectedComponents ret = (cPtr == IntPtr.Zero) ? null : new ConnectedComponents(cPtr, true);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual void Run() {
+    dexnetwrapPINVOKE.dex_algorithms_Connectivity_Run(swigCPtr);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// Names the attribute that stores component membership, so a later ConnectedComponents can
+  /// reopen it by that name.
+  /// </summary>
+  public void SetMaterializedAttribute(string attributeName) {
+    dexnetwrapPINVOKE.dex_algorithms_Connectivity_SetMaterializedAttribute(swigCPtr, attributeName);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+}
+
+}
+namespace com.brarevan.dex.algorithms {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Computes the neighbourhood of one start node, limited by the selected node and edge types, the
+/// exclusions and the hop limit.
+/// </summary>
+public class Context : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Context(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Context obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Context() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          dexnetwrapPINVOKE.delete_dex_algorithms_Context(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public void Close() {
+    Dispose();
+  }
+
+  public bool IsClosed() {
+    return (IntPtr.Zero == swigCPtr.Handle);
+  }
+
+  public void AddEdgeType(int t, com.brarevan.dex.gdb.EdgesDirection d) {
+    // The enum is passed as its int value, so EdgesDirection values must match the native
+    // numbering.
+    dexnetwrapPINVOKE.dex_algorithms_Context_AddEdgeType(swigCPtr, t, (int)d);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void AddAllEdgeTypes(com.brarevan.dex.gdb.EdgesDirection d) {
+    dexnetwrapPINVOKE.dex_algorithms_Context_AddAllEdgeTypes(swigCPtr, (int)d);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void AddNodeType(int t) {
+    dexnetwrapPINVOKE.dex_algorithms_Context_AddNodeType(swigCPtr, t);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void AddAllNodeTypes() {
+    dexnetwrapPINVOKE.dex_algorithms_Context_AddAllNodeTypes(swigCPtr);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void ExcludeNodes(com.brarevan.dex.gdb.Objects nodes) {
+    dexnetwrapPINVOKE.dex_algorithms_Context_ExcludeNodes(swigCPtr, com.brarevan.dex.gdb.Objects.getCPtr(nodes));
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void ExcludeEdges(com.brarevan.dex.gdb.Objects edges) {
+    dexnetwrapPINVOKE.dex_algorithms_Context_ExcludeEdges(swigCPtr, com.brarevan.dex.gdb.Objects.getCPtr(edges));
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// Returns an owning Objects, or null when the native result pointer is zero. The caller must
+  /// dispose the result.
+  /// </summary>
+  public com.brarevan.dex.gdb.Objects Compute() {
+    IntPtr cPtr = dexnetwrapPINVOKE.dex_algorithms_Context_Compute__SWIG_0(swigCPtr);
+    com.brarevan.dex.gdb.Objects ret = (cPtr == IntPtr.Zero) ? null : new com.brarevan.dex.gdb.Objects(cPtr, true);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  /// <summary>
+  /// The include flag is passed to the native side together with the hop limit.
+  /// </summary>
+  public void SetMaximumHops(int maxhops, bool include) {
+    dexnetwrapPINVOKE.dex_algorithms_Context_SetMaximumHops(swigCPtr, maxhops, include);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public Context(com.brarevan.dex.gdb.Session s, long node) : this(dexnetwrapPINVOKE.new_dex_algorithms_Context(com.brarevan.dex.gdb.Session.getCPtr(s), node), true) {
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// One-shot form that takes all settings as arguments. It needs no Context instance and leaves no
+  /// state behind.
+  /// </summary>
+  public static com.brarevan.dex.gdb.Objects Compute(com.brarevan.dex.gdb.Session s, long node, com.brarevan.dex.gdb.TypeList nodeTypes, com.brarevan.dex.gdb.TypeList edgeTypes, com.brarevan.dex.gdb.EdgesDirection dir, int maxhops, bool include) {
+    IntPtr cPtr = dexnetwrapPINVOKE.dex_algorithms_Context_Compute__SWIG_1(com.brarevan.dex.gdb.Session.getCPtr(s), node, com.brarevan.dex.gdb.TypeList.getCPtr(nodeTypes), com.brarevan.dex.gdb.TypeList.getCPtr(edgeTypes), (int)dir, maxhops, include);
+    com.brarevan.dex.gdb.Objects ret = (cPtr == IntPtr.Zero) ? null : new com.brarevan.dex.gdb.Objects(cPtr, true);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+}
+
+}
+namespace com.brarevan.dex.algorithms {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Base for shortest-path algorithms. Its settings are made through the Add and Exclude methods and
+/// SetMaximumHops, and the search is done by Run.
+/// </summary>
+public class ShortestPath : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ShortestPath(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ShortestPath obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ShortestPath() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          dexnetwrapPINVOKE.delete_dex_algorithms_ShortestPath(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public void Close() {
+    Dispose();
+  }
+
+  public bool IsClosed() {
+    return (IntPtr.Zero == swigCPtr.Handle);
+  }
+
+  public void SetMaximumHops(int maxhops) {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_SetMaximumHops(swigCPtr, maxhops);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// The direction is sent as its int value, so the enum order must match the native side.
+  /// </summary>
+  public virtual void AddEdgeType(int t, com.brarevan.dex.gdb.EdgesDirection d) {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_AddEdgeType(swigCPtr, t, (int)d);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void AddAllEdgeTypes(com.brarevan.dex.gdb.EdgesDirection d) {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_AddAllEdgeTypes(swigCPtr, (int)d);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void AddNodeType(int t) {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_AddNodeType(swigCPtr, t);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void AddAllNodeTypes() {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_AddAllNodeTypes(swigCPtr);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void ExcludeNodes(com.brarevan.dex.gdb.Objects nodes) {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_ExcludeNodes(swigCPtr, com.brarevan.dex.gdb.Objects.getCPtr(nodes));
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void ExcludeEdges(com.brarevan.dex.gdb.Objects edges) {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_ExcludeEdges(swigCPtr, com.brarevan.dex.gdb.Objects.getCPtr(edges));
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void Run() {
+    dexnetwrapPINVOKE.dex_algorithms_ShortestPath_Run(swigCPtr);
+    if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
+  }
+}
+
+}
+namespace com.brarevan.dex.algorithms {
 
  /// <summary>
  /// Result accessors for a path between two nodes. Subclasses supply the search through Run and
@@ -649,131 +1033,4 @@ namespace com.brarevan.dex.algorithms {
   }
 }
 
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-public enum AttributeKind {
-  Basic = 0,
-  Indexed = 1,
-  Unique = 2
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-/// <summary>
-/// Each member has an explicit number, so reordering or inserting members never changes what
-/// existing values mean.
-/// </summary>
-public enum Condition {
-  Equal = 0,
-  GreaterEqual = 1,
-  GreaterThan = 2,
-  LessEqual = 3,
-  LessThan = 4,
-  NotEqual = 5,
-  Like = 6,
-  LikeNoCase = 7,
-  Between = 8,
-  RegExp = 9
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-/// <summary>
-/// The numbers are fixed explicitly. A new type must take an unused value rather than shift the
-/// existing ones.
-/// </summary>
-public enum DataType {
-  Boolean = 0,
-  Integer = 1,
-  Long = 2,
-  Double = 3,
-  Timestamp = 4,
-  String = 5,
-  Text = 6,
-  OID = 7
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-/// <summary>
-/// These values are cast to int when passed to native calls, so the numbers must keep matching the
-/// engine's own values.
-/// </summary>
-public enum EdgesDirection {
-  Ingoing = 0,
-  Outgoing = 1,
-  Any = 2
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-public enum ExportType {
-  Graphviz = 0,
-  GraphML = 1,
-  YGraphML = 2
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-/// <summary>
-/// Levels rise in verbosity from Off at 0 to Debug at 6.
-/// </summary>
-public enum LogLevel {
-  Off = 0,
-  Severe = 1,
-  Warning = 2,
-  Info = 3,
-  Config = 4,
-  Fine = 5,
-  Debug = 6
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-public enum NodeShape {
-  Box = 0,
-  Round = 1
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-public enum ObjectType {
-  Node = 0,
-  Edge = 1
-}
-}
-namespace com.brarevan.dex.gdb {
-
-using System;
-using System.Runtime.InteropServices;
-
-public enum Order {
-  Ascendent = 0,
-  Descendent = 1
-}
 }
