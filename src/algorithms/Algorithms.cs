@@ -390,7 +390,7 @@ namespace com.brarevan.dex.algorithms {
  /// </summary>
  public class SinglePairShortestPath : ShortestPath {
   /// <summary>
-  /// This hides the handle held by the base class. Each level keeps the pointer in the form its own
+  /// The base class keeps its own private handle. Each level keeps the pointer in the form its own
   /// native functions expect.
   /// </summary>
   private global::System.Runtime.InteropServices.HandleRef swigCPtr;

@@ -52,8 +52,8 @@ public class OIDList : IDisposable {
   /// Appends in the collection's enumeration order. A null collection throws.
   /// </summary>
   public OIDList(ICollection<long> col):this(){
-    foreach(long ll in col){
-      Add(ll);
+    foreach(long oid in col){
+      Add(oid);
     }
   }
 
@@ -89,8 +89,8 @@ public class OIDList : IDisposable {
     if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void Add(long attr) {
-    dexnetwrapPINVOKE.dex_gdb_OIDList_Add(swigCPtr, attr);
+  public void Add(long oid) {
+    dexnetwrapPINVOKE.dex_gdb_OIDList_Add(swigCPtr, oid);
     if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
   }
 

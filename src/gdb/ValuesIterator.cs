@@ -57,7 +57,7 @@ its creation.</summary> */
   }
 
   /** 
-<summary>Checks if there are nodes left.</summary> 
+<summary>Checks if there are values left.</summary> 
 */
   /// <exception cref="com.brarevan.dex.gdb.Exception"></exception>
   public bool HasNext() {
@@ -68,7 +68,7 @@ its creation.</summary> */
   }
 
   /** 
-<summary>Next node.</summary> 
+<summary>Next value.</summary> 
 */
   /// <exception cref="com.brarevan.dex.gdb.Exception"></exception>
   public com.brarevan.dex.gdb.Value Next() {

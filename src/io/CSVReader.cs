@@ -160,8 +160,6 @@ public class CSVReader : RowReader {
 
   /// <exception cref="com.brarevan.dex.gdb.Exception"></exception>
   public override bool Read(com.brarevan.dex.gdb.StringList row) {
-    // Per the class remarks, columns requested beyond those in the current row are filled with
-    // empty strings, with no error.
     bool ret = dexnetwrapPINVOKE.dex_io_CSVReader_Read(swigCPtr, com.brarevan.dex.gdb.StringList.getCPtr(row));
     if (dexnetwrapPINVOKE.SWIGPendingException.Pending) throw dexnetwrapPINVOKE.SWIGPendingException.Retrieve();
     return ret;

@@ -2080,7 +2080,7 @@ class dexnetwrapPINVOKE {
   public static extern IntPtr new_dex_algorithms_Context(HandleRef jarg1, long jarg2);
 
   /// <summary>
-  /// Overload taking a graph handle rather than an instance handle, so it can be called without a
+  /// Overload taking a session handle rather than an instance handle, so it can be called without a
   /// constructed Context object.
   /// </summary>
   [DllImport("dexnetwrap", EntryPoint="CSharp_dex_algorithms_Context_Compute__SWIG_1")]
