@@ -108,7 +108,7 @@ static bool property(const char16_t* key, u16& value) {
 
 static int64_t parseInteger(const u16& key, const u16& v, size_t& end) {
   std::string s = dx::utf8(v);
-  try { int64_t n = std::stoll(s, &end); return n; }
+  try { return std::stoll(s, &end); }
   catch (const std::exception&) { throw dx::Error("property " + dx::utf8(key) + ": not a number: " + s); }
 }
 

@@ -1,6 +1,7 @@
 // Part of the stand-in for the native dexnetwrap library (the real engine cannot be had).
 // The in-memory graph database shared by every area of the stand-in: values, types, attributes,
-// objects, databases and sessions, and the objects behind the C# handles. graph.cpp implements it.
+// objects, databases and sessions, and the objects behind the C# handles.
+// graph.cpp and persist.cpp implement it.
 #pragma once
 #include "common.h"
 #include <map>

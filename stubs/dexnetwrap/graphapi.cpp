@@ -89,7 +89,7 @@ DEXAPI void* CSharp_dex_gdb_Graph_FindNodeTypes(void* p) { return guard<void*>(n
 DEXAPI void* CSharp_dex_gdb_Graph_FindEdgeTypes(void* p) { return guard<void*>(nullptr, [&] { GRAPH; return typeList(g, 1); }); }
 DEXAPI void* CSharp_dex_gdb_Graph_FindTypes(void* p) { return guard<void*>(nullptr, [&] { GRAPH; return typeList(g, 2); }); }
 
-static const Value* defaultArg(void* v) { return v ? (Value*)v : nullptr; }
+static const Value* defaultArg(void* v) { return static_cast<const Value*>(v); }
 
 DEXAPI int32_t CSharp_dex_gdb_Graph_NewAttribute__SWIG_0(void* p, int32_t type, const char16_t* name, int32_t dt, int32_t kind) {
   return guard<int32_t>(InvalidAttribute, [&] { GRAPH; return newAttribute(g, type, str(name), dt, kind, nullptr, false); });
@@ -443,10 +443,10 @@ DEXAPI void CSharp_dex_gdb_Graph_TailsAndHeads(void* p, void* edges, void* tails
   guard([&] {
     GRAPH;
     std::set<int64_t> es = obj<Objects>(edges, "edges")->s, ts, hs;
-    Objects* to = obj<Objects>(tails, "tails");
-    Objects* ho = obj<Objects>(heads, "heads");
+    Objects* tailsOut = obj<Objects>(tails, "tails");
+    Objects* headsOut = obj<Objects>(heads, "heads");
     for (int64_t e : es) { Obj& o = edgeOf(g, e); ts.insert(o.tail); hs.insert(o.head); }
-    to->s = ts; ho->s = hs;
+    tailsOut->s = ts; headsOut->s = hs;
   });
 }
 
