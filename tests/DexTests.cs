@@ -71,7 +71,7 @@ public class DexTests {
     using (PlatformStatistics stats = new PlatformStatistics()) {
       Platform.GetStatistics(stats);
       Assert.Equal(Environment.ProcessorCount, stats.GetNumCPUs());
-      long now = (DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).Ticks / 10;
+      long now = (DateTime.UtcNow - DateTime.UnixEpoch).Ticks / 10;
       Assert.InRange(stats.GetRealTime(), now - 60000000L, now + 60000000L);
       Assert.True(stats.GetUserTime() + stats.GetSystemTime() > 0);
       Assert.True(stats.GetTotalMem() > 0);

@@ -7,7 +7,7 @@ using Xunit;
 using Type = com.brarevan.dex.gdb.Type;
 using Attribute = com.brarevan.dex.gdb.Attribute;
 
-// The graph engine through the C# classes, one test a job of issue 3 (rule checks: GraphRulesTests).
+// The graph engine through the C# classes, one test per area (rule checks: GraphRulesTests).
 public class GraphTests : IDisposable {
   readonly string dir = Path.Combine(Path.GetTempPath(), "graphtests-" + Guid.NewGuid());
   readonly Dex dex = new Dex(null);
